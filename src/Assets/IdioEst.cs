@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class IdioEst : MonoBehaviour {
+
+	public static bool idiomaEsp = true;
+	public static bool musicaSiNo = true;
+	
+}

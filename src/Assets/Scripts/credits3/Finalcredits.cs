@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public enum CreditType
+{
+	Title,
+	SingleColumn,
+    TwoColumns,
+	Image,
+	EmptySpace
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class scriptCrearAvanzar : MonoBehaviour {
+	public Renderer rend;
+
+	public scriptCrearModificarJuego scriptCrearModificarJuegoGO;
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+
+	void OnMouseDown () {
+
+		rend.material.color = Color.white;
+
+		scriptCrearModificarJuegoGO.AvanzarPregunta ();
+	}
+
+	void OnMouseEnter (){
+		rend.material.color = Color.red;
+	}
+
+	void OnMouseExit (){
+		rend.material.color = Color.white;
+	}
+
+	void OnMouseUp (){
+		rend.material.color = Color.red;
+	}
+
+}

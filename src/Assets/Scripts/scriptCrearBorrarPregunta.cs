@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class scriptCrearBorrarPregunta : MonoBehaviour {
+	public Renderer rend;
+
+	public scriptCrearModificarJuego scriptCrearModificarJuegoGO;
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+
+	void OnMouseDown () {
+
+		rend.material.color = Color.white;
+
+		scriptCrearModificarJuegoGO.BorrarPregunta ();
+
+		scriptCrearModificarJuegoGO.MostrarListaConsola ();
+	}
+
+	void OnMouseEnter (){
+		rend.material.color = Color.red;
+	}
+
+	void OnMouseExit (){
+		rend.material.color = Color.white;
+	}
+
+	void OnMouseUp (){
+		rend.material.color = Color.red;
+	}
+
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class botonIrAEliminar : MonoBehaviour {
+
+	void OnMouseDown () {
+		
+		
+		DatosJuego1.IrACrearOModificarOBorrar="Borrar";
+		
+		
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class botonIrARetrocederAPrincipal : MonoBehaviour {
+
+	void OnMouseDown () {
+		
+		DatosJuego1.IrACrearOModificarOBorrar="";
+		
+		
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class botonIrARetrocederCrear : MonoBehaviour {
+
+	void OnMouseDown () {
+		
+	DatosJuego1.IrACrearOModificarOBorrar="RetrocederCrear";
+		
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class botonSonidoDiccionario : MonoBehaviour {
+
+	void OnMouseDown () {
+		
+		GetComponent<AudioSource>().Play();
+		
+		
+	}
+	
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class cargando : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	}
+	
+}

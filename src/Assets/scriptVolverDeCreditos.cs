@@ -1,0 +1,30 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+
+public class scriptVolverDeCreditos : MonoBehaviour {
+
+	public Renderer rend;
+
+	//-----------------------------------------
+	void Start () {
+	}
+
+	void OnMouseDown() { 
+		rend.material.color = Color.white; 
+		SceneManager.LoadScene("Juego1Menu");
+
+	}
+
+	void OnMouseEnter() { 
+		rend.material.color = Color.red; 
+	}
+
+	void OnMouseExit() { 
+		rend.material.color = Color.white; 
+	}
+
+	void OnMouseUp() { 
+		rend.material.color = Color.red; 
+	}
+}
