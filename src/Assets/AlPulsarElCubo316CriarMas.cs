@@ -16,6 +16,18 @@ public class AlPulsarElCubo316CriarMas : MonoBehaviour {
 			GameObject mendelitoTorpe = GameObject.Find ("Mendelito" + i);
 			Destroy (mendelitoTorpe);
 		}
+		//Cruce F1 x F1 de cada tema (mismo orden que PanelPadresGO en ScriptRecordarPadres316)
+		string[] temas = {"Herencia del Sexo", "Sex Determination", "Herencia Intermedia", "Incomplete dominance", "Herencia Ligada al Sexo", "Sex Linked Inheritance", "Multialelismo", "Multiple Alleles", "Genes Letales", "Lethal Genes", "Genes Ligados", "Linked Genes", "Ligamiento y Recombinación", "Linkage and Recombination", "Caracteres Cuantitativos", "Polygenic Traits", "Epistasia", "Epistasis"};
+		string[] padres = {"XYAABBKKC0wwRRIIZZFFGGMMNN", "XYAABBKQC0wwRRIIZZFFGGMMNN", "XYAABBKKC0wwRRIIZZFFGGMMNN", "XYAABBKKC0wwRRIIZLFFGGMMNN", "XYAABBKKC0WwRRIIZZFFGGMMNN", "XYAABBKKC0wwRRIIZZFfGgMMNN", "XYAABBKKC0wwRRIIZZFfGgMMNN", "XYAABBKKC0wwRRIIZZFFGGMmNn", "XYAABBKKC0wwRrIiZZFFGGMMNN"};
+		string[] madres = {"XXAABBKKCCwwRRIIZZFFGGMMNN", "XXAABBKQCCwwRRIIZZFFGGMMNN", "XXAABBKKCcwwRRIIZZFFGGMMNN", "XXAABBKKCCwwRRIIVLFFGGMMNN", "XXAABBKKCCWwRRIIZZFFGGMMNN", "XXAABBKKCCwwRRIIZZFfGgMMNN", "XXAABBKKCCwwRRIIZZFfGgMMNN", "XXAABBKKCCwwRRIIZZFFGGMmNn", "XXAABBKKCCwwRrIiZZFFGGMMNN"};
+		int[] caracteres1 = {0, 3, 0, 8, 5, 9, 9, 11, 6};
+		int[] caracteres2 = {-1, -1, 4, -1, -1, 10, 10, 12, 7};
+		int tema = System.Array.IndexOf (temas, VariablesEstaticas.TituloNoMendel) / 2;
+		VariablesEstaticas.genotipoPadre = padres[tema];
+		VariablesEstaticas.genotipoMadre = madres[tema];
+		VariablesEstaticas.caracter1AMostrarEnElPanel = caracteres1[tema];
+		VariablesEstaticas.caracter2AMostrarEnElPanel = caracteres2[tema];
+		if (tema == 5) { VariablesEstaticas.FrecuenciaDeRecombinacion = 0; } //Genes ligados: sin recombinación; Ligamiento: la del deslizador
 		InvokeRepeating ("CreaHijo", Retardo, 0.02f);
 	}
 
