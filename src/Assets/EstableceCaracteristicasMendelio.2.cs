@@ -144,17 +144,17 @@ public class EstableceCaracteristicasMendelio : MonoBehaviour {
         //directamente en vez de llamar a la variable
         if (VariablesEstaticas.EstoyEnLey == 1)
         {
-            VariablesEstaticas.genotipoPadre = "XYaabbKKc_wwRRiiZZffggmmNN";
+            VariablesEstaticas.genotipoPadre = "XYaabbKKc0wwRRiiZZffggmmNN";
             VariablesEstaticas.genotipoMadre = "XXAAbbKKccwwRRiiZZffggmmNN";
         }
         if (VariablesEstaticas.EstoyEnLey == 2)
         {
-            VariablesEstaticas.genotipoPadre = "XYAabbKKc_wwRRiiZZffggmmNN";
+            VariablesEstaticas.genotipoPadre = "XYAabbKKc0wwRRiiZZffggmmNN";
             VariablesEstaticas.genotipoMadre = "XXAabbKKccwwRRiiZZffggmmNN";
         }
         if (VariablesEstaticas.EstoyEnLey == 3)
         {
-            VariablesEstaticas.genotipoPadre = "XYAaBbKKc_wwRRiiZZffggmmNN";
+            VariablesEstaticas.genotipoPadre = "XYAaBbKKc0wwRRiiZZffggmmNN";
             VariablesEstaticas.genotipoMadre = "XXAaBbKKccwwRRiiZZffggmmNN";
         }
 
@@ -244,8 +244,8 @@ public class EstableceCaracteristicasMendelio : MonoBehaviour {
             else{ miColorPecho = ColorPecho.Naranja; }
         if (VariablesEstaticas.Genot[soyElNumero, 4] == "cc" || VariablesEstaticas.Genot[soyElNumero, 4] == "c0" || VariablesEstaticas.Genot[soyElNumero, 4] == "0c") {miCuernosLaterales = CuernosLaterales.Sin3CuernosLaterales;}
             else{miCuernosLaterales = CuernosLaterales.Con3CuernosLaterales;}
-        if (VariablesEstaticas.Genot[soyElNumero, 5] == "ww"){miPresenciaAlas = PresenciaAlas.SinAlas;}
-            else if (VariablesEstaticas.Genot[soyElNumero, 5] == "Ww" || VariablesEstaticas.Genot[soyElNumero, 5] == "wW") { miPresenciaAlas = PresenciaAlas.ConAlas; }
+        if (VariablesEstaticas.Genot[soyElNumero, 5] == "ww"){miPresenciaAlas = PresenciaAlas.ConAlas;}
+            else if (VariablesEstaticas.Genot[soyElNumero, 5] == "Ww" || VariablesEstaticas.Genot[soyElNumero, 5] == "wW") { miPresenciaAlas = PresenciaAlas.SinAlas; }
             else{miPresenciaAlas = PresenciaAlas.Muerto;}
         if (VariablesEstaticas.Genot[soyElNumero, 6] == "rr"){miFormaRabo = FormaRabo.RaboFino;}else{miFormaRabo = FormaRabo.RaboCorazon;}
         if (VariablesEstaticas.Genot[soyElNumero, 7] == "ii") { miPresenciaIncisivos = PresenciaIncisivos.SinIncisivos; }

@@ -300,9 +300,9 @@ public class EstableceCaracteristicasMendelioCruzandoLibremente : MonoBehaviour 
         // PRESENCIA DE ALAS
         ////////////////////////////////////
         if (VariablesEstaticas.Genot[soyElNumero, 5] == "ww") {
-            miPresenciaAlas = PresenciaAlas.SinAlas;
-        } else if (VariablesEstaticas.Genot[soyElNumero, 5] == "Ww" || VariablesEstaticas.Genot[soyElNumero, 5] == "wW") {
             miPresenciaAlas = PresenciaAlas.ConAlas;
+        } else if (VariablesEstaticas.Genot[soyElNumero, 5] == "Ww" || VariablesEstaticas.Genot[soyElNumero, 5] == "wW") {
+            miPresenciaAlas = PresenciaAlas.SinAlas;
         } else {
             miPresenciaAlas = PresenciaAlas.Muerto;
         }

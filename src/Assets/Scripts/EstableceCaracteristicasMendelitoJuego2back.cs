@@ -303,11 +303,11 @@ public class EstableceCaracteristicasMendelitoJuego2back : MonoBehaviour
         //// Alas
         if (VariablesEstaticas.Genot[soyElNumero, 5] == "ww")
         {
-            miPresenciaAlas = PresenciaAlas.SinAlas;
+            miPresenciaAlas = PresenciaAlas.ConAlas;
         }
         else if (VariablesEstaticas.Genot[soyElNumero, 5] == "Ww" || VariablesEstaticas.Genot[soyElNumero, 5] == "wW")
         {
-            miPresenciaAlas = PresenciaAlas.ConAlas;
+            miPresenciaAlas = PresenciaAlas.SinAlas;
         }
         else
         {

@@ -194,9 +194,9 @@ public class EstableceCaracteristicasMendelitoJuego2 : MonoBehaviour {
 		}
 
 		if(VariablesEstaticas.Genot[soyElNumero,5]== "ww"){
-			miPresenciaAlas=PresenciaAlas.SinAlas;
-		}else if(VariablesEstaticas.Genot[soyElNumero,5]== "Ww" || VariablesEstaticas.Genot[soyElNumero,5]== "wW"){		
 			miPresenciaAlas=PresenciaAlas.ConAlas;
+		}else if(VariablesEstaticas.Genot[soyElNumero,5]== "Ww" || VariablesEstaticas.Genot[soyElNumero,5]== "wW"){		
+			miPresenciaAlas=PresenciaAlas.SinAlas;
 		}
 		else{
 			miPresenciaAlas=PresenciaAlas.Muerto;
