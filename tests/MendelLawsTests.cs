@@ -191,9 +191,7 @@ public class MendelLawsTests
     public void BredWingsFollowTheLessonWwWinglessWwWingedWWTomb()
     {
         Empezar(true, 6);
-        VariablesEstaticas.caracter1AMostrarEnElPanel = 5;
-        VariablesEstaticas.genotipoPadre = "XYAABBKKC0WwRRIIZZFFGGMMNN";
-        VariablesEstaticas.genotipoMadre = "XXAABBKKCCWwRRIIZZFFGGMMNN";
+        VariablesEstaticas.TituloNoMendel = "Genes Letales";   // the cube breeds Ww x Ww, showing the wings
         Abrir("Hoja316", 0);
         Criar("Hoja316");
 
