@@ -10,12 +10,7 @@ public class AlPulsarElCubo316CriarMas : MonoBehaviour {
 	public float Retardo = 0.1f;
 
 	void Start() {
-		VariablesEstaticas.gt1 = VariablesEstaticas.gt2 = VariablesEstaticas.gt3 = VariablesEstaticas.gt4 = VariablesEstaticas.gt5 = VariablesEstaticas.gt6 = VariablesEstaticas.gt7 = VariablesEstaticas.gt8 = VariablesEstaticas.gt9 = 0;
-		VariablesEstaticas.ft1 = VariablesEstaticas.ft2 = VariablesEstaticas.ft3 = VariablesEstaticas.ft4 = 0;
-		VariablesEstaticas.recuentoDeGTOficial = new int[13, 6];
-		VariablesEstaticas.recuentoDeFTOficial = new int[13, 5];
-		VariablesEstaticas.RecuentoGenotipoDeLaFila = new int[36];
-		VariablesEstaticas.RecuentoFenotipoDeLaFila = new int[36];
+		AlPulsarElCubo.ReiniciarRecuentos();
 	}
 
 	void OnMouseDown() {

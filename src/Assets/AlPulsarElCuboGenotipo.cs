@@ -12,6 +12,11 @@ public class AlPulsarElCubo : MonoBehaviour {
 
 
 	void Start() {
+		ReiniciarRecuentos();
+	}
+
+	//Los recuentos empiezan de cero al abrir una hoja de cruces
+	public static void ReiniciarRecuentos() {
 		VariablesEstaticas.gt1 = VariablesEstaticas.gt2 = VariablesEstaticas.gt3 = VariablesEstaticas.gt4 = VariablesEstaticas.gt5 = VariablesEstaticas.gt6 = VariablesEstaticas.gt7 = VariablesEstaticas.gt8 = VariablesEstaticas.gt9 = 0;
 		VariablesEstaticas.ft1 = VariablesEstaticas.ft2 = VariablesEstaticas.ft3 = VariablesEstaticas.ft4 = 0;
 		VariablesEstaticas.recuentoDeGTOficial = new int[13, 6];
