@@ -326,7 +326,7 @@ public class ScriptCualquerBotonGenotipoMadre : MonoBehaviour
 
 
 
-            CambiarGenotipo("C_", 8);
+            CambiarGenotipo("C0", 8);
             funcionALlamar = "RecibiendoCuerLateSiDelBoton";
 
             //SendMessage hacia el Mendelio de la madre
@@ -344,7 +344,7 @@ public class ScriptCualquerBotonGenotipoMadre : MonoBehaviour
             otroBoton1.GetComponent<Button>().colors = ponerBlanco();
 
 
-            CambiarGenotipo("c_", 8);
+            CambiarGenotipo("c0", 8);
             funcionALlamar = "RecibiendoCuerLateNoDelBoton";
 
             //SendMessage hacia el Mendelio de la madre

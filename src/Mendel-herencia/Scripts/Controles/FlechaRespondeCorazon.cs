@@ -43,7 +43,7 @@ public class FlechaRespondeCorazon : MonoBehaviour {
         //Cambiamos el color de todos los mendelios con el mismo genotipo
         for (int b = 0; b < 10; b++) {
 
-            if (VariablesEstaticas.Genot[a,0] == VariablesEstaticas.Genot[b,0] )
+            if (VariablesEstaticas.Genot[a,0] == VariablesEstaticas.Genot[b,0] && VariablesEstaticas.Genot[b,5] != "WW")
             {
                 miObjeto = GameObject.Find("Mendelito" + b + "/Mendelio/CG/Pelvis/Spine/Spine1/Neck/Neck1/Neck2/Head/PanelitoGenotipo/Sphere");
                 Renderer rendxxx = miObjeto.GetComponent<Renderer>();
