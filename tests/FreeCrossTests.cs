@@ -38,7 +38,9 @@ public class FreeCrossTests
         Comp<MeshRenderer>(ruta + "/" + Cabeza + "/DragonEyes");
         var c = Host.Add<T>(ruta);
         Poner(c, "BlendShapes", Comp<SkinnedMeshRenderer>(ruta + "/TigerDrago"));
-        Poner(c, "miSlider", Comp<Slider>(ruta + "Slider"));
+        var giro = Comp<Slider>(ruta + "Slider");
+        giro.maxValue = 100;
+        Poner(c, "miSlider", giro);
         foreach (var f in typeof(T).GetFields().Where(f => f.FieldType == typeof(Texture))) f.SetValue(c, new Texture { name = f.Name });
         return c;
     }
@@ -212,7 +214,6 @@ public class FreeCrossTests
 
         var padre = Go(H2 + "/MendelioPadreCruzLibre").transform;
         var antes = padre.rotation;
-        Go(H2 + "/MendelioPadreCruzLibreSlider").GetComponent<Slider>().maxValue = 100;
         Go(H2 + "/MendelioPadreCruzLibreSlider").GetComponent<Slider>().value = 50;
         Host.Run(1);
         Assert.NotEqual(antes, padre.rotation);
