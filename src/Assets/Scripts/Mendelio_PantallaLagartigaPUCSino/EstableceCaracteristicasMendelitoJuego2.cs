@@ -209,7 +209,7 @@ public class EstableceCaracteristicasMendelitoJuego2 : MonoBehaviour {
 			miFormaRabo=FormaRabo.RaboCorazon;
 		}
 
-		if(VariablesEstaticas.Genot[soyElNumero,7]== "ii"){
+		if(VariablesEstaticas.Genot[soyElNumero,7]== "ii" || VariablesEstaticas.Genot[soyElNumero,6]!= "rr"){
 			miPresenciaIncisivos=PresenciaIncisivos.SinIncisivos;
 		}else{
 			miPresenciaIncisivos=PresenciaIncisivos.ConIncisivos;
