@@ -47,7 +47,6 @@ public class Juego2Tests
             var c = rig.AddComponent<scriptDelControladorDelJuego2>();
             c.camaraGO = rig;
             var jugador = Host.Make("Mendelio");
-            jugador.tag = "Player";
             jugador.AddComponent<DragonController>();
             jugador.AddComponent<deshabilitarDagronController>();
             var audio = jugador.AddComponent<AudioSource>();

@@ -1,12 +1,12 @@
 using UnityEngine;
 
-//Uso: en cada Mendelito0..9 del Juego2 (con su collider trigger). El fuego del jugador (todo lo que no es el jugador) lo juzga una sola vez: +1 si puede ser hijo de los padres del nivel, -1 si no.
+//Uso: en cada Mendelito0..9 del Juego2 (con su collider trigger). El fuego del jugador (todo lo que no es el jugador, "Mendelio") lo juzga una sola vez: +1 si puede ser hijo de los padres del nivel, -1 si no.
 public class FuegoAlcanzaMendelitoJuego2 : MonoBehaviour {
 
 	private bool juzgado = false;
 
 	void OnTriggerEnter (Collider other) {
-		if (juzgado || other.CompareTag("Player")) {
+		if (juzgado || other.name == "Mendelio") {
 			return;
 		}
 		juzgado = true;
