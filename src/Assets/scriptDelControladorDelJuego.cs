@@ -85,6 +85,7 @@ public class scriptDelControladorDelJuego : MonoBehaviour {
 
 
 	void Awake(){
+		DatosJuego1.LeerJuegoElegido(); //el juego elegido (o el de por defecto) leido de su fichero, con todas sus preguntas sin acertar
 
 		print(" Awake de scriptDelControladorDelJuego y numPreguntaAleatoria es :" + numPreguntaAleatoria);
 

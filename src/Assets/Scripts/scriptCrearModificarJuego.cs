@@ -226,6 +226,7 @@ public class scriptCrearModificarJuego : MonoBehaviour {
 				listaTrabajo.Add(respuestaErronea5GO.text);
 			}
 		}
+		else GuardarPregunta(); //la pregunta ya guardada que se ha vuelto a editar
 		
 		string pathlo0;
 		pathlo0 = Application.dataPath + "/Games/"+tituloJuegoGO.text+"/" + tituloDelJuegoDespuesGO.text + ".txt";
