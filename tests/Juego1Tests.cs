@@ -242,6 +242,8 @@ public class Juego1Tests : IDisposable
         elegirFicheroParaJugar.archivoElegidoEnEscenaInicial = "Capitales";
         Cargar("Juego1");
         var p = Pregunta(P1, P2);
+        Host.Trigger(O("Frontera"), Cubo(p[1]));
+        Assert.Equal("0", Texto("Juego/acertadosTextGO"));
         Host.TriggerExit(O("Frontera"), Cubo(p[3]));
         Host.TriggerExit(O("Frontera"), Cubo(p[1]));
         Assert.DoesNotContain(p[1], Cubos().Select(Respuesta));
