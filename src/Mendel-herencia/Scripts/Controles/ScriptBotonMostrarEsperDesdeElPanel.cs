@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using System.Collections.Generic;
 
 //Bloque de los espermatozoides del panel de nuevos padres. FlechaRespondeCorazon le manda "evaluarGametos" al elegir el padre:
 //escribe los distintos espermatozoides que él puede formar para los caracteres que se muestran en el panel, uno por línea.
@@ -10,32 +9,6 @@ public class ScriptBotonMostrarEsperDesdeElPanel : MonoBehaviour {
 	public Text textoEsperGO;		//texto dentro del bloque
 
 	void evaluarGametos () {
-
-		string genotipo = genotipoPadreGO.text;
-		int c1 = VariablesEstaticas.caracter1AMostrarEnElPanel;
-		int c2 = VariablesEstaticas.caracter2AMostrarEnElPanel;
-		List<string> gametos = new List<string>();
-
-		for (int k1 = 0; k1 < 2; k1++) {
-			for (int k2 = 0; k2 < 2; k2++) {
-				string gameto = genotipo.Substring(c1 * 2 + k1, 1);
-				if (c2 != -1) {
-					int cromatida = k2;
-					//los cuernos laterales van en el mismo cromosoma que el X o el Y; las garras con la forma de ojos si no hay recombinación
-					if ((c1 == 0 && c2 == 4) || (c1 == 9 && c2 == 10 && VariablesEstaticas.FrecuenciaDeRecombinacion == 0)) {
-						cromatida = k1;
-					}
-					gameto += genotipo.Substring(c2 * 2 + cromatida, 1);
-				}
-				if (!gametos.Contains(gameto)) {
-					gametos.Add(gameto);
-				}
-			}
-		}
-
-		textoEsperGO.text = string.Empty;
-		foreach (string gameto in gametos) {
-			textoEsperGO.text += gameto + "\n";
-		}
+		textoEsperGO.text = ScriptBotonMostrarOvulosDesdeElPanel.Gametos(genotipoPadreGO.text);
 	}
 }

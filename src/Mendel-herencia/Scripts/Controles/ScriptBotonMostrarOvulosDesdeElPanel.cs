@@ -10,8 +10,12 @@ public class ScriptBotonMostrarOvulosDesdeElPanel : MonoBehaviour {
 	public Text textoOvulosGO;		//texto dentro del bloque
 
 	void evaluarGametos () {
+		textoOvulosGO.text = Gametos(genotipoMadreGO.text);
+	}
 
-		string genotipo = genotipoMadreGO.text;
+	//Los distintos gametos del genotipo para los caracteres del panel, uno por línea (también para el padre)
+	public static string Gametos (string genotipo) {
+
 		int c1 = VariablesEstaticas.caracter1AMostrarEnElPanel;
 		int c2 = VariablesEstaticas.caracter2AMostrarEnElPanel;
 		List<string> gametos = new List<string>();
@@ -33,9 +37,10 @@ public class ScriptBotonMostrarOvulosDesdeElPanel : MonoBehaviour {
 			}
 		}
 
-		textoOvulosGO.text = string.Empty;
+		string texto = string.Empty;
 		foreach (string gameto in gametos) {
-			textoOvulosGO.text += gameto + "\n";
+			texto += gameto + "\n";
 		}
+		return texto;
 	}
 }
