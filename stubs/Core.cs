@@ -527,15 +527,20 @@ namespace UnityEngine
         }
 
         // ---- the frame ----
+        // Unity leaves the order of Start between objects unspecified; here children start before their parents,
+        // as a page's own script (ScriptInicializarProbarGenotipos) expects of the dragon it holds.
         internal static void IniciarPendientes()
         {
             for (int pasada = 0; pasada < 10; pasada++)
             {
-                var lista = componentes.Where(c => !c.iniciado && c.despierto && !c.destruido && c.go.activeInHierarchy && (!(c is Behaviour b) || b.enabled)).ToList();
+                var lista = componentes.Where(c => !c.iniciado && c.despierto && !c.destruido && c.go.activeInHierarchy && (!(c is Behaviour b) || b.enabled))
+                    .OrderByDescending(c => Profundidad(c.transform)).ToList();
                 if (lista.Count == 0) return;
                 foreach (var c in lista) if (!c.destruido && !c.iniciado && c.go.activeInHierarchy) { c.iniciado = true; Llamar(c, "Start"); }
             }
         }
+
+        static int Profundidad(Transform t) { return t.padre is null ? 0 : 1 + Profundidad(t.padre); }
 
         internal static void Frame(float dt, Action entrada)
         {
