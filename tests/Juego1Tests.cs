@@ -92,7 +92,7 @@ public class Juego1Tests : IDisposable
     }
 
     [Fact]
-    public void ATwoQuestionGameIsWonAfterTwoRightHitsWithAWrongHitInBetweenShowingTheRightAnswer()
+    public void ATwoQuestionGameIsWonAfterBothAreAnsweredARepeatedRightAnswerCountingOnceAndAWrongHitShowingTheRightAnswer()
     {
         Guardar("Capitales", P1, P2);
         Cargar("Juego1Menu");
@@ -106,10 +106,15 @@ public class Juego1Tests : IDisposable
         var primera = Pregunta(P1, P2);
         Host.Run(10.1f);
         Assert.Equal(primera.Skip(1).OrderBy(r => r), Cubos().Select(Respuesta).OrderBy(r => r));
-        Disparar(Cubo(primera[1]));
+        // of three waves two ask the same question: its two right cubes count once, and the other is still asked
+        string[] dos = null;
+        for (int i = 0; i < 3000 && dos == null; i++, Host.Frame())
+            dos = new[] { P1, P2 }.FirstOrDefault(q => Cubos().Count(c => Respuesta(c) == q[1]) == 2);
+        foreach (var cubo in Cubos().Where(c => Respuesta(c) == dos[1]).ToArray()) Disparar(cubo);
         Assert.Equal("1", Texto("Juego/acertadosTextGO"));
 
-        var segunda = primera == P1 ? P2 : P1;
+        var segunda = dos == P1 ? P2 : P1;
+        Pregunta(segunda);
         Disparar(Cubo(segunda[4]));
         Assert.Equal(segunda[1], Texto("Juego/textoCorrectoGO"));
         Assert.Equal("1", Texto("Juego/acertadosTextGO"));
