@@ -33,17 +33,11 @@ namespace UnityEngine
         public static void Destroy(Object obj, float t) { if (!(obj is null)) Motor.PedirDestruccion(obj, Time.time + t); }
         public static void DestroyObject(Object obj) { Destroy(obj); }
         public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
-        public static void DontDestroyOnLoad(Object obj) { }
 
         public static T Instantiate<T>(T original) where T : Object { return Motor.Clonar(original, null, null, null); }
         public static T Instantiate<T>(T original, Transform parent) where T : Object { return Motor.Clonar(original, parent, null, null); }
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return Motor.Clonar(original, null, position, rotation); }
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object { return Motor.Clonar(original, parent, position, rotation); }
-
-        public static T FindObjectOfType<T>() where T : Object
-        {
-            return Motor.componentes.OfType<T>().FirstOrDefault(c => (c as Component).gameObject.activeInHierarchy);
-        }
     }
 
     public sealed class GameObject : Object
@@ -51,7 +45,6 @@ namespace UnityEngine
         [NonSerialized] internal readonly List<Component> componentes = new List<Component>();
         [NonSerialized] internal bool activo = true;
         public string tag = "Untagged";
-        public int layer;
 
         public GameObject() : this("New Game Object") { }
         public GameObject(string name)
@@ -96,7 +89,6 @@ namespace UnityEngine
 
         public T GetComponent<T>() { return componentes.Where(c => !c.destruido).OfType<T>().FirstOrDefault(); }
         public T[] GetComponents<T>() { return componentes.Where(c => !c.destruido).OfType<T>().ToArray(); }
-        public T GetComponentInChildren<T>() { return Motor.Subarbol(this).Select(g => g.GetComponent<T>()).FirstOrDefault(c => c != null); }
 
         public void SendMessage(string methodName) { SendMessage(methodName, null); }
         public void SendMessage(string methodName, object value)
@@ -105,8 +97,6 @@ namespace UnityEngine
             if (!Motor.Mensaje(this, methodName, value == null ? new object[0] : new[] { value }))
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
-
-        public bool CompareTag(string t) { return tag == t; }
 
         public static GameObject Find(string name) { return Motor.Buscar(name); }
         public static GameObject[] FindGameObjectsWithTag(string tag)
@@ -125,10 +115,8 @@ namespace UnityEngine
         public override string name { get { return go.name; } set { go.name = value; } }
         public string tag { get { return go.tag; } set { go.tag = value; } }
         public T GetComponent<T>() { return go.GetComponent<T>(); }
-        public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
         public void SendMessage(string methodName) { go.SendMessage(methodName); }
         public void SendMessage(string methodName, object value) { go.SendMessage(methodName, value); }
-        public bool CompareTag(string t) { return go.tag == t; }
     }
 
     public class Behaviour : Component
@@ -145,7 +133,6 @@ namespace UnityEngine
                 if (value) Motor.Habilitar(this); else Motor.Deshabilitar(this);
             }
         }
-        public bool isActiveAndEnabled { get { return habilitado && go.activeInHierarchy; } }
     }
 
     public class MonoBehaviour : Behaviour
@@ -154,7 +141,6 @@ namespace UnityEngine
         public void InvokeRepeating(string methodName, float time, float repeatRate) { Motor.invocaciones.Add(new Motor.Invocacion { dueno = this, metodo = methodName, cuando = Time.time + time, cada = repeatRate }); }
         public void CancelInvoke() { Motor.invocaciones.RemoveAll(i => i.dueno == (object)this); }
         public void CancelInvoke(string methodName) { Motor.invocaciones.RemoveAll(i => i.dueno == (object)this && i.metodo == methodName); }
-        public bool IsInvoking(string methodName) { return Motor.invocaciones.Any(i => i.dueno == (object)this && i.metodo == methodName); }
 
         public Coroutine StartCoroutine(IEnumerator routine) { return Motor.IniciarCorrutina(this, routine, null); }
         public Coroutine StartCoroutine(string methodName)
@@ -164,7 +150,6 @@ namespace UnityEngine
         }
         public void StopCoroutine(string methodName) { foreach (var c in Motor.corrutinas.Where(c => c.dueno == (object)this && c.nombre == methodName)) c.terminada = true; }
         public void StopCoroutine(Coroutine routine) { if (routine != null) routine.terminada = true; }
-        public void StopAllCoroutines() { foreach (var c in Motor.corrutinas.Where(c => c.dueno == (object)this)) c.terminada = true; }
 
         public static void print(object message) { Debug.Log(message); }
     }
@@ -178,8 +163,6 @@ namespace UnityEngine
         public Vector3 localScale = Vector3.one;
 
         public Transform parent { get { return padre; } set { SetParent(value); } }
-        public int childCount { get { return hijos.Count(h => !h.destruido); } }
-        public Transform GetChild(int i) { return hijos.Where(h => !h.destruido).ElementAt(i); }
         public IEnumerator GetEnumerator() { return hijos.Where(h => !h.destruido).ToList().GetEnumerator(); }
         public Transform root { get { return padre is null ? this : padre.root; } }
 
@@ -226,24 +209,14 @@ namespace UnityEngine
         public void Rotate(Vector3 eulers) { localRotation = localRotation * Quaternion.Euler(eulers); }
         public void Rotate(float xAngle, float yAngle, float zAngle) { Rotate(new Vector3(xAngle, yAngle, zAngle)); }
         public void Rotate(Vector3 axis, float angle) { localRotation = localRotation * Quaternion.AngleAxis(angle, axis); }
-        public void RotateAround(Vector3 point, Vector3 axis, float angle)
-        {
-            var q = Quaternion.AngleAxis(angle, axis);
-            position = point + q * (position - point);
-            rotation = q * rotation;
-        }
         public void Translate(Vector3 translation) { position = position + rotation * translation; }
         public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
     }
 
     public class Collider : Component
     {
-        public bool isTrigger;
         public bool enabled = true;
     }
-    public class BoxCollider : Collider { }
-    public class SphereCollider : Collider { }
-    public class Rigidbody : Component { public Vector3 velocity; }
 
     public class YieldInstruction { }
     public class WaitForSeconds : YieldInstruction
@@ -263,8 +236,6 @@ namespace UnityEngine
 
     [AttributeUsage(AttributeTargets.Field)]
     public class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
-    [AttributeUsage(AttributeTargets.Field)]
-    public class SerializeField : Attribute { }
 
     /// <summary>The engine's bookkeeping: every object, the lifecycle, frames, messages, clones.</summary>
     public static class Motor
@@ -422,7 +393,7 @@ namespace UnityEngine
 
         static GameObject CopiarArbol(GameObject g, Dictionary<Object, Object> mapa)
         {
-            var n = new GameObject(g.name) { tag = g.tag, layer = g.layer };
+            var n = new GameObject(g.name) { tag = g.tag };
             n.activo = g.activo;
             mapa[g] = n;
             mapa[g.transform] = n.transform;
@@ -440,7 +411,7 @@ namespace UnityEngine
                 {
                     if (f.IsInitOnly || f.IsNotSerialized) continue;
                     bool propio = t.Assembly == typeof(Motor).Assembly;
-                    if (!propio && !f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) continue;
+                    if (!propio && !f.IsPublic) continue;
                     f.SetValue(a, Valor(f.GetValue(de), mapa));
                 }
             if (de is Behaviour b) ((Behaviour)a).enabled = b.enabled;

@@ -57,7 +57,6 @@ namespace UnityEngine
     {
         public static readonly List<string> Logs = new List<string>(), Errors = new List<string>();
         public static void Log(object message) { Logs.Add(message?.ToString()); }
-        public static void LogWarning(object message) { Logs.Add(message?.ToString()); }
         public static void LogError(object message) { Errors.Add(message?.ToString()); }
     }
 
@@ -67,20 +66,18 @@ namespace UnityEngine
         public static int height { get; set; } = 1080;
     }
 
-    public class AudioClip : Object { public float length { get { return 0; } } }
+    public class AudioClip : Object { }
 
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
         public float volume = 1;
-        public bool loop, playOnAwake = true;
+        public bool loop;
         public bool isPlaying { get; private set; }
-        public bool mute;
         /// <summary>The clips PlayClipAtPoint was asked to play, for the host to read.</summary>
         public static readonly List<AudioClip> ClipsPlayedAtPoint = new List<AudioClip>();
         public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
-        public void Pause() { isPlaying = false; }
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { ClipsPlayedAtPoint.Add(clip); }
     }
 
@@ -108,7 +105,6 @@ namespace UnityEngine
     {
         public Material material = new Material();
         public bool enabled = true;
-        public Material sharedMaterial { get { return material; } set { material = value; } }
     }
 
     public class MeshRenderer : Renderer { }
@@ -139,7 +135,6 @@ namespace UnityEngine
     public class AsyncOperation : YieldInstruction
     {
         public bool isDone { get; internal set; }
-        public float progress { get { return isDone ? 1 : 0; } }
     }
 
     /// <summary>Loads local files only ("file://..."), at once: there is no network.</summary>

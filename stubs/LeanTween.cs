@@ -24,7 +24,6 @@ public class LTDescr
     /// <summary>There and back, n times (0 or less: forever).</summary>
     public LTDescr setLoopPingPong(int loops) { pingPong = true; vueltas = loops <= 0 ? -1 : loops * 2; return this; }
     public LTDescr setLoopPingPong() { return setLoopPingPong(-1); }
-    public LTDescr setEase(object ease) { return this; }
 }
 
 public class LeanTween : MonoBehaviour
@@ -109,7 +108,6 @@ public class LeanTween : MonoBehaviour
 
     public static void cancel(GameObject gameObject) { foreach (var d in tweens.Where(d => d.objeto == (object)gameObject)) d.terminado = true; }
     public static void cancelAll() { foreach (var d in tweens) d.terminado = true; tweens.Clear(); }
-    public static bool isTweening(GameObject gameObject) { return tweens.Any(d => d.objeto == (object)gameObject && !d.terminado); }
 
     /// <summary>Called by the engine stand-in once a frame.</summary>
     internal static void Avanzar(float dt)

@@ -11,7 +11,6 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public string name { get; internal set; }
-        public bool IsValid() { return name != null; }
     }
 
     public static class SceneManager
@@ -23,7 +22,6 @@ namespace UnityEngine.SceneManagement
 
         public static Scene GetActiveScene() { return activa; }
         public static void LoadScene(string sceneName) { pendiente = sceneName; }
-        public static void LoadScene(int sceneBuildIndex) { throw new NotSupportedException("scenes are loaded by name"); }
         public static AsyncOperation LoadSceneAsync(string sceneName)
         {
             pendiente = sceneName;

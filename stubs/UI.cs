@@ -13,7 +13,6 @@ namespace UnityEngine.Events
     {
         readonly List<UnityAction> oyentes = new List<UnityAction>();
         public void AddListener(UnityAction call) { oyentes.Add(call); }
-        public void RemoveAllListeners() { oyentes.Clear(); }
         public void Invoke() { foreach (var o in oyentes.ToArray()) o(); }
     }
 
@@ -21,7 +20,6 @@ namespace UnityEngine.Events
     {
         readonly List<UnityAction<T0>> oyentes = new List<UnityAction<T0>>();
         public void AddListener(UnityAction<T0> call) { oyentes.Add(call); }
-        public void RemoveAllListeners() { oyentes.Clear(); }
         public void Invoke(T0 arg0) { foreach (var o in oyentes.ToArray()) o(arg0); }
     }
 }
@@ -44,7 +42,6 @@ namespace UnityEngine.UI
     {
         string texto = "";
         public virtual string text { get { return texto; } set { texto = value; } }
-        public int fontSize = 14;
     }
 
     public class Image : MaskableGraphic { }
