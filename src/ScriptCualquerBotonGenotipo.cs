@@ -363,6 +363,10 @@ public class ScriptCualquerBotonGenotipo : MonoBehaviour
             otroBoton2.GetComponent<Button>().colors = ponerBlanco();
             CambiarGenotipo("rr",12);
             destino.GetComponent<EstableceCaracteristicasMendelioExper>().SendMessage("RecibiendoRaboFinoDelBoton");
+            if (VariablesEstaticas.genotipoVariedades.Substring(14, 2).Contains("I"))
+            {
+                funcionALlamar = "RecibiendoIncisivosSiDelBoton";
+            }
         }
         //Fijo cualquier boton con II entre los incisivos
         if (miBoton.name == "ButtonII")

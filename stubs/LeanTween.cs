@@ -60,12 +60,17 @@ public class LeanTween : MonoBehaviour
         return Nuevo(gameObject, time, () => de = t.localScale, f => t.localScale = Vector3.Lerp(de, to, f));
     }
 
-    /// <summary>Turns by add degrees around the axis (world axis).</summary>
+    /// <summary>Turns by add degrees around the axis (world axis), a step at a time, so that turns on one object add up.</summary>
     public static LTDescr rotateAround(GameObject gameObject, Vector3 axis, float add, float time)
     {
-        Quaternion de = default;
+        float hecho = 0;
         var t = gameObject.transform;
-        return Nuevo(gameObject, time, () => de = t.rotation, f => t.rotation = Quaternion.AngleAxis(add * f, axis) * de);
+        return Nuevo(gameObject, time, () => hecho = 0, f =>
+        {
+            if (f < hecho) hecho -= 1; // a loop starts again
+            t.rotation = Quaternion.AngleAxis(add * (f - hecho), axis) * t.rotation;
+            hecho = f;
+        });
     }
 
     /// <summary>Turns by add degrees around the object's own axis.</summary>

@@ -22,7 +22,7 @@ public class FreeCrossTests
     static readonly string[] Paneles = {
         "Panel/PanelBotones/XY XX", "PanelCuerno/PanelBotonesCuerno/AA Aa aa", "PanelMiope/PanelBotonesMiope/BB Bb bb",
         "PanelPecho/PanelBotonesPecho/KK KQ QQ", "PanelCuernosLaterales/PanelBotonesCuernosLaterales/CC Cc cc C_ c_",
-        "PanelAlas/PanelBotonesAlas/WW Ww ww" };
+        "PanelAlas/PanelBotonesAlas/WW Ww ww", "PanelRabo/PanelBotonesRabo/RR Rr rr" };
     static readonly Color Verde = new Color(0.5f, 1f, 0.5f, 1f);
 
     // ---------- scene building ----------
@@ -167,6 +167,16 @@ public class FreeCrossTests
     static string Par(int i, int locus) { return VariablesEstaticas.genotipoTotalHijo[i].Substring(2 * locus, 2); }
     static void Corazon(int hijo) { Host.Click(Go("Mendelito" + hijo + "/Corazon")); }
     static string Nuevo(string n) { return Go(Nuevos + n).GetComponent<Text>().text; }
+    /// <summary>The model's turn slider dragged on through 40 to 60: one turn every 5 s, not that on top of the earlier turns.</summary>
+    static void Girar(string ruta)
+    {
+        var modelo = Go(ruta).transform;
+        var giro = Go(ruta + "Slider").GetComponent<Slider>();
+        giro.value = 40; giro.value = 60;
+        var desde = modelo.rotation;
+        Host.Run(1);
+        Assert.Equal(72, (modelo.rotation * Quaternion.Inverse(desde)).eulerAngles.y, 1);
+    }
 
     // ---------- one test per job ----------
     [Fact]
@@ -193,6 +203,9 @@ public class FreeCrossTests
         Assert.Null(Go(d + "MendelioMuerto"));
         Assert.Equal(Verde, Go(controles + "/PanelPecho/PanelBotonesPecho/ButtonQQ").GetComponent<Button>().colors.normalColor);
         Assert.Equal(Color.white, Go(controles + "/PanelPecho/PanelBotonesPecho/ButtonKK").GetComponent<Button>().colors.normalColor);
+        Host.Click(Go(controles + "/PanelRabo/PanelBotonesRabo/Buttonrr"));
+        Assert.True(Go(d + Cabeza + "/Dientes").activeSelf); // II shows its incisors once the tail is rr
+        Girar(H1 + "/MendelioVariedades");
     }
 
     [Fact]
@@ -217,6 +230,13 @@ public class FreeCrossTests
         Go(H2 + "/MendelioPadreCruzLibreSlider").GetComponent<Slider>().value = 50;
         Host.Run(1);
         Assert.NotEqual(antes, padre.rotation);
+        Girar(H2 + "/MendelioPadreCruzLibre");
+        Girar(H2 + "/MendelioMadreCruzLibre");
+        foreach (var (canvas, modelo) in new[] { ("CanvasGenotipoP", "MendelioPadreCruzLibre"), ("CanvasGenotipoM", "MendelioMadreCruzLibre") })
+        {
+            Host.Click(Go(H2 + "/" + canvas + "/PanelControles/PanelRabo/PanelBotonesRabo/Buttonrr"));
+            Assert.True(Go(H2 + "/" + modelo + "/" + Cabeza + "/Dientes").activeSelf);
+        }
     }
 
     [Fact]

@@ -61,6 +61,9 @@ public class TranslationTests
                     bool esperado = esp || (quedan ?? "").Split(' ').Contains(f.Name);
                     Assert.True(igual == esperado, tipo.Name + "." + f.Name + (esp ? " changed in Spanish" : " not translated"));
                 }
+                if (tipo == typeof(traduccionIdiomaHoja235)) // the F2 count, 9:3:3:1, is of four different kinds of mendelio
+                    Assert.Equal(4, new[] { "texto9GO", "texto10GO", "texto11GO", "texto12GO" }
+                        .Select(n => Texto(tipo.GetField(n).GetValue(script)).Split(':')[0].Trim().ToLower()).Distinct().Count());
             }
     }
 }

@@ -564,6 +564,7 @@ public class EstableceCaracteristicasMendelioExperPadreCruzLibre : MonoBehaviour
         }
         else
         {
+            LeanTween.cancel(ObjetoGlobal);
             LeanTween.rotateAround(ObjetoGlobal, Vector3.up, 360f, 11f - miSlider.value / 10).setLoopClamp();
 
         }

@@ -296,6 +296,9 @@ public class ScriptCualquerBotonGenotipoPadre : MonoBehaviour {
 			otroBoton2.GetComponent<Button> ().colors = ponerBlanco ();//Reseteando botón
 			CambiarGenotipo ("rr", 12);
 			destino.GetComponent<EstableceCaracteristicasMendelioExperPadreCruzLibre> ().SendMessage ("RecibiendoRaboFinoDelBoton");
+			if (VariablesEstaticas.genotipoPadreCruzLibre.Substring (14, 2).Contains ("I")) {
+				funcionALlamar = "RecibiendoIncisivosSiDelBoton";
+			}
 
 		}
 

@@ -462,6 +462,10 @@ public class ScriptCualquerBotonGenotipoMadre : MonoBehaviour
 
             //SendMessage hacia el Mendelio de la madre
             destino.GetComponent<EstableceCaracteristicasMendelioExperMadreCruzLibre>().SendMessage("RecibiendoRaboFinoDelBoton");
+            if (VariablesEstaticas.genotipoMadreCruzLibre.Substring(14, 2).Contains("I"))
+            {
+                funcionALlamar = "RecibiendoIncisivosSiDelBoton";
+            }
 
         }
 

@@ -35,7 +35,7 @@ public class traduccionIdiomaHoja235 : MonoBehaviour
             texto8GO.text = "When counting:";
             texto9GO.text = "No horn, myopic           :9";
             texto10GO.text = "No horn, No myopic      :3";
-            texto11GO.text = "Horn, no myopic            :3";
+            texto11GO.text = "Horn, myopic               :3";
             texto12GO.text = "Horn, No myopic            :1";
             texto13GO.text = "This proportion 9:3:3:1 is the one to be expected if these characters are inherited independently. And this is the proportion that Mendel observed in practice. So, for example, capital A is not linked  to the capital B, as it might seem to see the P generation.";
 

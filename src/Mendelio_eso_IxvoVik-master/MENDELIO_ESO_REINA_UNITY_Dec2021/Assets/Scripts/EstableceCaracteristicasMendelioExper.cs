@@ -512,6 +512,7 @@ public class EstableceCaracteristicasMendelioExper : MonoBehaviour
         }
         else
         {
+                LeanTween.cancel(ObjetoGlobal);
                 LeanTween.rotateAround(ObjetoGlobal, Vector3.up, 360, 11 - miSlider.value / 10).setLoopClamp();
         }
 
