@@ -68,7 +68,9 @@ public class LeanTween : MonoBehaviour
         return Nuevo(gameObject, time, () => hecho = 0, f =>
         {
             if (f < hecho) hecho -= 1; // a loop starts again
-            t.rotation = Quaternion.AngleAxis(add * (f - hecho), axis) * t.rotation;
+            var q = Quaternion.AngleAxis(add * (f - hecho), axis) * t.rotation;
+            float m = (float)Math.Sqrt(q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w); // kept of length 1, as the engine keeps a rotation
+            t.rotation = new Quaternion(q.x / m, q.y / m, q.z / m, q.w / m);
             hecho = f;
         });
     }

@@ -16,7 +16,7 @@ public class AlPulsarElCubo316CriarMas : MonoBehaviour {
 	void OnMouseDown() {
 		
 		VariablesEstaticas.ContadorHijos = 0;
-		for (int i = 0; i < 10; i++) {
+		for (int i = 0; i < NumeroHijos; i++) {
 			GameObject mendelitoTorpe = GameObject.Find ("Mendelito" + i);
 			Destroy (mendelitoTorpe);
 		}

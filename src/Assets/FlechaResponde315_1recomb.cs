@@ -10,6 +10,7 @@ public class FlechaResponde315_1recomb : MonoBehaviour {
 
 	public Text textoDeValorFR;  // para poder llamarlo en la función de CHANGE de Slider más abajo
 	public Slider miSliderGO;  // para llamarlo en el CHANGE
+	bool escuchandoSlider;  // el CHANGE se escucha una sola vez
 
 	public GameObject ObjetoAMostrar1;
 	public GameObject ObjetoAMostrar2;
@@ -76,7 +77,8 @@ public class FlechaResponde315_1recomb : MonoBehaviour {
 	void OnMouseDown() {
 		if(HojaActual.name== "Hoja315(Clone)"){
 			rend.material.color = Color.blue;
-			miSliderGO.onValueChanged.AddListener((float val)=>{ ValueChangeCheck(); });
+			if(!escuchandoSlider) miSliderGO.onValueChanged.AddListener((float val)=>{ ValueChangeCheck(); });
+			escuchandoSlider = true;
 
 			ObjetoAMostrar1.SetActive (true);
 			ObjetoAMover1.SetActive (false);
@@ -92,6 +94,14 @@ public class FlechaResponde315_1recomb : MonoBehaviour {
 			EsperAMostrar3.SetActive (false);
 			EsperAMostrar4.SetActive (false);
 			BotonReinicio.SetActive(false);
+			LeanTween.cancel(ObjetoCromatidaA);
+			LeanTween.cancel(ObjetoCromatidaa);
+			LeanTween.cancel(ObjetoCromatidaB);
+			LeanTween.cancel(ObjetoCromatidab);
+			ObjetoCromatidaA.transform.position = posOriginalCromatidaA.transform.position;
+			ObjetoCromatidaa.transform.position = posOriginalCromatidaa.transform.position;
+			ObjetoCromatidaB.transform.position = posOriginalCromatidaB.transform.position;
+			ObjetoCromatidab.transform.position = posOriginalCromatidab.transform.position;
 
 			ObjetoCromatidaA.SetActive (true);
 			

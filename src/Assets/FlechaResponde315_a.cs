@@ -56,6 +56,14 @@ public class FlechaResponde315_a : MonoBehaviour {
 			EsperAMostrar3.SetActive (false);
 			EsperAMostrar4.SetActive (false);
 			BotonReinicio.SetActive(false);
+			LeanTween.cancel(ObjetoCromatidaA);
+			LeanTween.cancel(ObjetoCromatidaa);
+			LeanTween.cancel(ObjetoCromatidaB);
+			LeanTween.cancel(ObjetoCromatidab);
+			ObjetoCromatidaA.transform.position = posOriginalCromatidaA.transform.position;
+			ObjetoCromatidaa.transform.position = posOriginalCromatidaa.transform.position;
+			ObjetoCromatidaB.transform.position = posOriginalCromatidaB.transform.position;
+			ObjetoCromatidab.transform.position = posOriginalCromatidab.transform.position;
 
 			ObjetoCromatidaA.SetActive (true);
 			ObjetoCromatidaB.SetActive (true);

@@ -38,7 +38,7 @@ public class traduccionIdiomaMendelYMas : MonoBehaviour {
 			texto10GO.text = "The laws were re-discovered about the year 1900 by Correns, of Vries and Tschermak independently.";
 			texto12GO.text = "In 1905 Bateson coined the term \"genetic\": science that studies the traits inheritance.";
 			texto13GO.text = "5.- Further development of genetics. Until the first decade of the twentieth century the question remained about the location of genes.";
-			texto14GO.text = "At the beginning of the 20th century Morgan (Photo) and his team began the study of genetics systematically with the vinegar fly (<i> Drosophila melanogaster </ i>). In 1910 they discovered sex-linked inheritance, ie to the X-chromosome, and the chromosomal basis of the linkage.";
+			texto14GO.text = "At the beginning of the 20th century Morgan (Photo) and his team began the study of genetics systematically with the vinegar fly (<i> Drosophila melanogaster </i>). In 1910 they discovered sex-linked inheritance, ie to the X-chromosome, and the chromosomal basis of the linkage.";
 			texto15GO.text = "In 1913 Sturtevant builds the first genetic map (disposition of genes linearly on a chromosome). \n\nIn 1916 Bridges demonstrates definitively the chromosome theory of inheritance (genes are on chromosomes). \n\nAfter the discovery that DNA is the inheritance molecule, in the mid-20th century, genetics experience explosive growth.\n";
 			texto25GO.text = "Go to Menu";
 
