@@ -72,6 +72,13 @@ public class Juego1Tests : IDisposable
         Escribir("respuestaCorrectaGO", "Paris");
         Clic("Menu/Preguntas/botonDch_GO");
         Assert.Equal(P2, Leer());
+        // an edited saved question that can't be saved keeps the editor open and the game as it was
+        Escribir("respuestaErronea5GO", "");
+        Clic("Menu/Preguntas/GuardarTodo");
+        Assert.Equal("Rellena todos los campos", Texto("Menu/PopUp/Texto"));
+        Assert.True(O("Menu/Preguntas").activeSelf);
+        Assert.Equal(P1.Concat(P2), File.ReadAllLines(Juego("Capitales")));
+        Escribir("respuestaErronea5GO", P2[6]);
         Clic("Menu/Preguntas/GuardarTodo");
         Assert.Equal(P1.Take(1).Append("Paris").Concat(P1.Skip(2)).Concat(P2), File.ReadAllLines(Juego("Capitales")));
         Assert.Equal(P1.Concat(P2), File.ReadAllLines(Juego("CapitalesOld")));
@@ -201,9 +208,45 @@ public class Juego1Tests : IDisposable
         Clic("Menu/Preguntas/GuardarPregunta");
         Clic("Menu/Preguntas/botonIza_GO");
         Assert.Equal(P2, Leer());
+        Escribir("respuestaCorrectaGO", "");
+        Clic("Menu/Preguntas/GuardarTodo");
+        Assert.Equal("Rellena todos los campos", Texto("Menu/PopUp/Texto"));
+        Assert.True(O("Menu/Preguntas").activeSelf);
+        Assert.False(File.Exists(Juego("Capitales")));
         Escribir("respuestaCorrectaGO", "Tokyo");
         Clic("Menu/Preguntas/GuardarTodo");
         Assert.Equal(P1.Concat(P2.Take(1)).Append("Tokyo").Concat(P2.Skip(2)), File.ReadAllLines(Juego("Capitales")));
+    }
+
+    [Fact]
+    public void SaveAllChecksAnUnsavedImageQuestionAsSavingItDoes()
+    {
+        CopiarDatos("Anagrama");
+        var francia = P1.Skip(1).Prepend("Francia.png").ToArray();
+        var japon = P2.Skip(1).Prepend("Japón.png").ToArray();
+        Cargar("Juego1Menu");
+        Crear("Banderas", texto: false);
+        File.Copy(Path.Combine(temporal, "Anagrama", "anagrama.png"), Path.Combine(temporal, "Games", "Banderas", "Francia.png"));
+        Rellenar(francia);
+        Clic("Menu/Preguntas/GuardarPregunta");
+        Rellenar(japon);
+        Clic("Menu/Preguntas/GuardarTodo");
+        Assert.Equal("No existe Japón.png en la carpeta:\nBanderas", Texto("Menu/PopUp/Texto"));
+        Assert.True(O("Menu/Preguntas").activeSelf);
+        Assert.False(File.Exists(Juego("Banderas")));
+        Escribir("preguntaGO", "");
+        Clic("Menu/Preguntas/GuardarTodo");
+        Assert.Equal(francia, File.ReadAllLines(Juego("Banderas")));
+
+        Clic("Menu/Principal/BotonModificar");
+        Elegir("Menu/Modificar/Lista", "Banderas");
+        Clic("Menu/Modificar/TitYExplic/Guardar");
+        Clic("Menu/Preguntas/botonDch_GO");
+        Rellenar(japon);
+        Clic("Menu/Preguntas/GuardarTodo");
+        Assert.Equal("No existe Japón.png en la carpeta:\nBanderas", Texto("Menu/PopUp/Texto"));
+        Assert.True(O("Menu/Preguntas").activeSelf);
+        Assert.Equal(francia, File.ReadAllLines(Juego("Banderas")));
     }
 
     [Fact]
@@ -289,6 +332,14 @@ public class Juego1Tests : IDisposable
         Assert.Equal("Francia.png", O("Juego/MiPreguntaRawImage").GetComponent<RawImage>().texture.name);
         Assert.Equal((110f, 55f), Medida("Juego/MiPreguntaRawImage"));
         Assert.Equal("", Texto("Juego/textoPadreGO"));
+        // the level is won, and after a restart the question is asked again with its image
+        Disparar(Cubo(P1[1]));
+        Assert.False(O("Juego/MiPreguntaRawImage").activeSelf);
+        Host.Run(7);
+        Clic("Juego/panelReiniciarSalirGO/Reiniciar");
+        Host.Run(1.1f);
+        Assert.True(O("Juego/MiPreguntaRawImage").activeSelf);
+        Assert.Equal("Francia.png", O("Juego/MiPreguntaRawImage").GetComponent<RawImage>().texture.name);
     }
 
     [Fact]
@@ -308,8 +359,11 @@ public class Juego1Tests : IDisposable
         Assert.True(mendelio);
         Assert.False(O("Juego/panelReiniciarSalirGO").activeSelf);
         Host.Trigger(cubos[3], mendelio);
-        Assert.False(mendelio);
+        Assert.False(mendelio.activeInHierarchy);
         Assert.True(O("Juego/panelReiniciarSalirGO").activeSelf);
+        Clic("Juego/panelReiniciarSalirGO/Reiniciar");
+        Assert.True(mendelio.activeInHierarchy);
+        Assert.False(O("Juego/panelReiniciarSalirGO").activeSelf);
     }
 
     // ---- the scenes, as the scripts look their objects up ----
@@ -373,6 +427,7 @@ public class Juego1Tests : IDisposable
         c.startWait = 1; c.waveWait = 1; c.hazardCount = 6; c.spawnValues = new Vector3(8, 0, 10);
         Cablear(c, "Juego", "objetoVolador1=Prefabs/ContieneEsper", "objetoVolador2=Prefabs/Cubo1UP", "mendelioGO=Mendelio",
             "soloCuerpoMendelioGO=Mendelio/Cuerpo", "AudioSc=ControladorDelJuego");
+        Host.Add<Button>("Juego/panelReiniciarSalirGO/Reiniciar").onClick.AddListener(c.ReiniciarEscena);
         Host.Make("Juego/MiPreguntaRawImage").AddComponent<RawImage>();
         Host.Make("Juego/copa1GO").SetActive(false);
         Host.Make("Juego/copa2GO").SetActive(false);

@@ -80,6 +80,7 @@ public class scriptDelControladorDelJuego : MonoBehaviour {
 	private GameObject contenedorGO;
 
 	private Texture2D myTexture;
+	private GameObject imagenPreguntaGO; //la imagen de la pregunta: Find no la encuentra cuando esta desactivada
 	public float lugarDeInstanciado; 
 
 
@@ -92,6 +93,7 @@ public class scriptDelControladorDelJuego : MonoBehaviour {
 		print("Awake de scriptDelControladorDelJuego  DatosJuego1.numPreguntas" + DatosJuego1.numPreguntas);
 		VariablesEstaticas.escenaActual = "Juego1";
 		vidas = 3;
+		imagenPreguntaGO = GameObject.Find("MiPreguntaRawImage");
 		ReiniciarEscena();//resetear puntos
 
 	}
@@ -118,6 +120,7 @@ public class scriptDelControladorDelJuego : MonoBehaviour {
 			panelReiniciarSalirGO.SetActive(true);
 			DestruirObjetosPululantes();
 			StopCoroutine("SpawnWaves");
+			StopCoroutine("SpawnCubo1up");
 		}
 	}
 
@@ -260,13 +263,17 @@ public class scriptDelControladorDelJuego : MonoBehaviour {
 				while (!www.isDone)
 					yield return null;
 
-				GameObject image = GameObject.Find("MiPreguntaRawImage");
+				GameObject image = imagenPreguntaGO;
+				image.SetActive(true); //al acabar un nivel se desactiva
 
 				textoPadreGO.text = "";
 
 
 				// arreglo para que todas las preguntas cuadren en su medida 
-				image.GetComponent<RawImage>().texture = www.texture;
+				if (myTexture != null) Destroy(myTexture); //la textura de la pregunta anterior
+				myTexture = www.texture;
+				www.Dispose();
+				image.GetComponent<RawImage>().texture = myTexture;
 
 
 				float alto = image.GetComponent<RawImage>().texture.height ;
@@ -393,6 +400,8 @@ public class scriptDelControladorDelJuego : MonoBehaviour {
 		acertadosTextGO.text = "" + acertados;
 		acertadosPostTextGO.text = "/" + DatosJuego1.numPreguntas;
 		fallosTotales = 0;//despues de guardar en la copa
+		DatosJuego1.aunSinAcertar.Clear(); //todas las preguntas vuelven a estar sin acertar
+		for (int i = 0; i < DatosJuego1.numPreguntas; i++) DatosJuego1.aunSinAcertar.Add(i);
 
 		int nivelLogico = VariablesEstaticas.nivelJuego1;// +1 ya se hace en el score -
 		nivelGO.text = "" + nivelLogico;
@@ -421,13 +430,14 @@ public class scriptDelControladorDelJuego : MonoBehaviour {
 		AudioSc.volume = 0.1f;
 		AudioSc.Play();
 		if(vidas < 1){
-		Destroy(mendelioGO);
+		mendelioGO.SetActive(false);
 		}
 
 		DestruirObjetosPululantes();
 		vidas = 3; //Comodin ponerlo al subir es nivel
 		textoPadreGO.text = "";
 		StopCoroutine("SpawnWaves");
+		StopCoroutine("SpawnCubo1up");
 		panelReiniciarSalirGO.SetActive(true);
 
 		GameObject image = GameObject.Find("MiPreguntaRawImage");

@@ -26,8 +26,10 @@ public class scriptCanvasAna : MonoBehaviour
 		StartCoroutine ("ponerAnagrama");
 
 		try {
-			System.Net.WebClient wc = new System.Net.WebClient();
-			string txtComent = wc.DownloadString("http://www.logo-server.example/Cubo6/coment.txt");
+			string txtComent;
+			using (System.Net.WebClient wc = new System.Net.WebClient()) {
+				txtComent = wc.DownloadString("http://www.logo-server.example/Cubo6/coment.txt");
+			}
 			//quitamos la cabecera del texto del fichero
 			if (Application.isEditor) {
 				txtComent = txtComent.Substring(3); //si ejecuto el unity	
@@ -76,6 +78,7 @@ public class scriptCanvasAna : MonoBehaviour
 
 		//ponemos en static la textura de el canvas de anagrama creado en juego1 para ponerla luego en el menu
 		AlAparecerPanelA.texturaStaticAnagrama = www.texture;
+		www.Dispose();
 
 		AlAparecerPanelA.imagenStaticAnagrama = imagenGO.GetComponent<RawImage> ();
 		AlAparecerPanelA.imagenStaticAnagrama.texture = AlAparecerPanelA.texturaStaticAnagrama;

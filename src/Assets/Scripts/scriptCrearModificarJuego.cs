@@ -75,14 +75,14 @@ public class scriptCrearModificarJuego : MonoBehaviour {
 	}
 	
 	
-	public void GuardarPregunta()
+	public bool GuardarPregunta()
 	{
 		if (preguntaGO.text==string.Empty || respuestaCorrectaGO.text==string.Empty || respuestaErronea1GO.text==string.Empty || respuestaErronea2GO.text==string.Empty || respuestaErronea3GO.text==string.Empty || respuestaErronea4GO.text==string.Empty || respuestaErronea5GO.text==string.Empty)
 		{
 			print("GuardarPregunta() if (preguntaGO.text==  IdioEst.idiomaEsp : " + IdioEst.idiomaEsp);
 			if (!IdioEst.idiomaEsp) MuestraPopUp("Fill in all fields");
 			else MuestraPopUp("Rellena todos los campos");
-			return;
+			return false;
 		}
 
 		print("estoy en un juego de texto DatosJuego1.staticCreandoJuegoTexto :" + DatosJuego1.staticCreandoJuegoTexto);
@@ -94,14 +94,14 @@ public class scriptCrearModificarJuego : MonoBehaviour {
 			{
 				if (!IdioEst.idiomaEsp) MuestraPopUp("Very short question. In addition: \nThe question has to be a \nimage. It has to carry: .png or .jpg");
 				else MuestraPopUp("Muy corta la pregunta. Ademas: \nLa pregunta tiene que ser una\nimagen. Tiene que llevar: .png o .jpg");
-				return;
+				return false;
 			}
 			string primeros4 =  preguntaGO.text.Substring(preguntaGO.text.Length-4, 4);
 			if (primeros4!=".png" && primeros4!=".jpg")
 			{
 				if (!IdioEst.idiomaEsp) MuestraPopUp("The question has to be a\n image. It has to carry: .png or .jpg");
 				else MuestraPopUp("La pregunta tiene que ser una\nimagen. Tiene que llevar: .png o .jpg");
-				return;
+				return false;
 			}
 			
 			string nombreCarpetaControl = string.Empty;
@@ -113,7 +113,7 @@ public class scriptCrearModificarJuego : MonoBehaviour {
 			{
 				if (!IdioEst.idiomaEsp) MuestraPopUp("Does not exist " + preguntaGO.text + " in the folder:\n" + nombreCarpetaControl);
 				else MuestraPopUp("No existe " + preguntaGO.text + " en la carpeta:\n" + nombreCarpetaControl);
-				return;
+				return false;
 			}
 		}
 		//FIN de uso de imágenes
@@ -167,6 +167,7 @@ public class scriptCrearModificarJuego : MonoBehaviour {
 			listaTrabajo.Insert((numPregNumGO-1)*7+5, stringAuxili5);
 			listaTrabajo.Insert((numPregNumGO-1)*7+6, stringAuxili6);
 		}
+		return true;
 	}
 	
 	public void BorrarPregunta()
@@ -217,16 +218,10 @@ public class scriptCrearModificarJuego : MonoBehaviour {
 		{
 			if (preguntaGO.text!=string.Empty && respuestaCorrectaGO.text!=string.Empty && respuestaErronea1GO.text!=string.Empty && respuestaErronea2GO.text!=string.Empty && respuestaErronea3GO.text!=string.Empty && respuestaErronea4GO.text!=string.Empty && respuestaErronea5GO.text!=string.Empty)
 			{
-				listaTrabajo.Add(preguntaGO.text);
-				listaTrabajo.Add(respuestaCorrectaGO.text);
-				listaTrabajo.Add(respuestaErronea1GO.text);
-				listaTrabajo.Add(respuestaErronea2GO.text);
-				listaTrabajo.Add(respuestaErronea3GO.text);
-				listaTrabajo.Add(respuestaErronea4GO.text);
-				listaTrabajo.Add(respuestaErronea5GO.text);
+				if (!GuardarPregunta()) return; //la guarda como el boton de guardar pregunta, con sus comprobaciones
 			}
 		}
-		else GuardarPregunta(); //la pregunta ya guardada que se ha vuelto a editar
+		else if (!GuardarPregunta()) return; //la pregunta ya guardada que se ha vuelto a editar
 		
 		string pathlo0;
 		pathlo0 = Application.dataPath + "/Games/"+tituloJuegoGO.text+"/" + tituloDelJuegoDespuesGO.text + ".txt";
@@ -253,18 +248,12 @@ public class scriptCrearModificarJuego : MonoBehaviour {
 		{
 			if (preguntaGO.text!=string.Empty && respuestaCorrectaGO.text!=string.Empty && respuestaErronea1GO.text!=string.Empty && respuestaErronea2GO.text!=string.Empty && respuestaErronea3GO.text!=string.Empty && respuestaErronea4GO.text!=string.Empty && respuestaErronea5GO.text!=string.Empty)
 			{
-				listaTrabajo.Add(preguntaGO.text);
-				listaTrabajo.Add(respuestaCorrectaGO.text);
-				listaTrabajo.Add(respuestaErronea1GO.text);
-				listaTrabajo.Add(respuestaErronea2GO.text);
-				listaTrabajo.Add(respuestaErronea3GO.text);
-				listaTrabajo.Add(respuestaErronea4GO.text);
-				listaTrabajo.Add(respuestaErronea5GO.text);
+				if (!GuardarPregunta()) return; //la guarda como el boton de guardar pregunta, con sus comprobaciones
 			}
 		}
 		else
 		{
-			GuardarPregunta();
+			if (!GuardarPregunta()) return;
 		}
 		if (listaTrabajo.Count <3)
 		{
