@@ -78,7 +78,9 @@ namespace UnityEngine
         public static readonly List<AudioClip> ClipsPlayedAtPoint = new List<AudioClip>();
         public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { ClipsPlayedAtPoint.Add(clip); }
+        /// <summary>The volume of each of them, in the same order.</summary>
+        public static readonly List<float> VolumesPlayedAtPoint = new List<float>();
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume = 1) { ClipsPlayedAtPoint.Add(clip); VolumesPlayedAtPoint.Add(volume); }
     }
 
     public class Material : Object

@@ -25,7 +25,7 @@ namespace UnityEngine
             Input.pulsadas.Clear(); Input.bajadas.Clear(); Input.subidas.Clear();
             Debug.Logs.Clear(); Debug.Errors.Clear();
             Application.OpenedURLs.Clear(); Application.QuitCalled = false;
-            AudioSource.ClipsPlayedAtPoint.Clear();
+            AudioSource.ClipsPlayedAtPoint.Clear(); AudioSource.VolumesPlayedAtPoint.Clear();
             Time.time = 0;
         }
 

@@ -142,11 +142,13 @@ public class BookTests
         var leyes = Abierta("Hoja2");
         Host.Frame();
         Host.Click(GameObject.Find("BotonLey1"));
+        Host.Click(GameObject.Find("BotonLey1"));   // a double click before the button's animation ends opens one lesson
         Host.Run(0.1f);
         Assert.NotNull(Abierta("Hoja211"));
         Assert.Equal("Hoja211(Clone)", ControlDeHojaActual.hojaActual);
         Host.Run(0.7f);
         Assert.True(leyes == null);
+        Assert.Single(GameObject.FindGameObjectsWithTag("Untagged"), g => g.name == "Hoja211(Clone)");
         foreach (var h in new[] { "Hoja212", "Hoja213", "Hoja214", "Hoja2" })
         {
             var antes = GameObject.Find(ControlDeHojaActual.hojaActual);

@@ -335,6 +335,7 @@ public class OtherScenesTests
 		Host.Hover(Find("FlechaCreditos"));
 		Host.Click(Find("FlechaCreditos"));
 		Assert.Equal(new[] { "asobreBotonxxx", "botonPulsado", "asobreBotonxxx", "botonPulsado" }, AudioSource.ClipsPlayedAtPoint.Select(c => c.name));
+		Assert.Equal(0.02f, AudioSource.VolumesPlayedAtPoint[0]);   // the arrow's hover sound is very quiet
 
 		Host.Hover(Find("Robot"));
 		Host.Click(Find("Robot"));

@@ -73,6 +73,7 @@ public class ManejarDropDown : MonoBehaviour {
 			{
 				menu.options.Add (new Dropdown.OptionData () { text = alfabeto [i] });
 			}
+			menu.RefreshShownValue ();
 		}
 		
 	}
@@ -87,6 +88,7 @@ public class ManejarDropDown : MonoBehaviour {
             soundButton.clip = Resources.Load("botonPulsado") as AudioClip;
             soundButton.volume = 0.1f;
             soundButton.Play();                
+            Destroy(soundButton, 0.5f);
 		} 
 		else 
 		{

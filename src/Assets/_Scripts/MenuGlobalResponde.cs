@@ -61,7 +61,7 @@ public AudioSource audiosc;
 	}
 
 	void OnMouseEnter(){
-		AudioSource sonidoMenu=gameObject.AddComponent<AudioSource>(); sonidoMenu.clip=(AudioClip)Resources.Load("asobreBotonxxx"); sonidoMenu.volume=0.01f; sonidoMenu.Play();
+		AudioSource sonidoMenu=gameObject.AddComponent<AudioSource>(); sonidoMenu.clip=(AudioClip)Resources.Load("asobreBotonxxx"); sonidoMenu.volume=0.01f; sonidoMenu.Play(); Destroy(sonidoMenu,0.5f);
 		LeanTween.scale(objetoMenu, new Vector3(1.2f,1.2f,1.2f),0.1f);
 		}
 

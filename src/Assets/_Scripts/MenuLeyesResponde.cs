@@ -7,6 +7,7 @@ public GameObject miObjeto;
 public GameObject nuevoObjeto;
 public GameObject creadoObjeto;
 	private AudioSource audiosc;	
+	private bool pulsado;
 	
 	// Use this for initialization
 	void Start () {
@@ -16,6 +17,7 @@ public GameObject creadoObjeto;
 	
 	void OnMouseDown(){ 
 		audiosc=gameObject.AddComponent<AudioSource>(); audiosc.clip=(AudioClip)Resources.Load("botonPulsado");audiosc.volume=0.1f; audiosc.Play();
+		if(pulsado) return; pulsado=true;
 	if (!IdioEst.idiomaEsp){			
 		switch(objetoMenu.name){
 			
@@ -201,7 +203,7 @@ public GameObject creadoObjeto;
 		LeanTween.scale(objetoMenu, new Vector3(0.75f,0.75f,0.75f),0.1f);
 	}
 	
-	void OnMouseEnter(){audiosc=gameObject.AddComponent<AudioSource>(); audiosc.clip=(AudioClip)Resources.Load("asobreBotonxxx"); audiosc.volume=0.01f; audiosc.Play();
+	void OnMouseEnter(){audiosc=gameObject.AddComponent<AudioSource>(); audiosc.clip=(AudioClip)Resources.Load("asobreBotonxxx"); audiosc.volume=0.01f; audiosc.Play(); Destroy(audiosc,0.5f);
 		LeanTween.scale(objetoMenu, new Vector3(0.8f,0.8f,0.75f),0.1f);
 	}
 	

@@ -18,7 +18,7 @@ public bool activarAdvert;
 		
 		AudioSource MiMusica=gameObject.AddComponent<AudioSource>(); 
 		MiMusica.clip=(AudioClip)Resources.Load("botonPulsado");MiMusica.volume=.08f; MiMusica.Play();
-		Destroy(GetComponent<AudioSource>(),0.5f);
+		Destroy(MiMusica,0.5f);
 		if(activarAdvert){
 			panelAdvertenciaGO.SetActive(true);
 		}
@@ -36,7 +36,7 @@ public bool activarAdvert;
 	
 		AudioSource MiMusica2=gameObject.AddComponent<AudioSource>(); 
 		MiMusica2.clip=(AudioClip)Resources.Load("asobreBotonxxx");MiMusica2.volume=.04f; MiMusica2.Play();
-		Destroy(GetComponent<AudioSource>(),0.5f);
+		Destroy(MiMusica2,0.5f);
 	}
 	
 	void OnMouseExit () {

@@ -18,7 +18,7 @@ public bool activarMusica;
 		
 		AudioSource MiMusica=gameObject.AddComponent<AudioSource>(); 
 		MiMusica.clip=(AudioClip)Resources.Load("botonPulsado");MiMusica.volume=.08f; MiMusica.Play();
-		Destroy(GetComponent<AudioSource>(),0.5f);
+		Destroy(MiMusica,0.5f);
 		if(activarMusica){
 			IdioEst.musicaSiNo=true;
 			audioScMusica.volume=0.08f;
@@ -39,7 +39,7 @@ public bool activarMusica;
 	
 		AudioSource MiMusica2=gameObject.AddComponent<AudioSource>(); 
 		MiMusica2.clip=(AudioClip)Resources.Load("asobreBotonxxx");MiMusica2.volume=.04f; MiMusica2.Play();
-		Destroy(GetComponent<AudioSource>(),0.5f);
+		Destroy(MiMusica2,0.5f);
 	}
 	
 	void OnMouseExit () {

@@ -8,7 +8,7 @@ public class FlechaRespondeSonidoTodasFlechas : MonoBehaviour {
         AudioSource AudioSc = gameObject.AddComponent<AudioSource>();
         AudioSc.clip = Resources.Load("botonPulsado") as AudioClip;
         AudioSc.volume = 0.5f;
-        AudioSource.PlayClipAtPoint(AudioSc.clip, new Vector3(1, 1, 1));
+        AudioSource.PlayClipAtPoint(AudioSc.clip, new Vector3(1, 1, 1), AudioSc.volume);
         Destroy(AudioSc);
     }
 
@@ -18,7 +18,7 @@ public class FlechaRespondeSonidoTodasFlechas : MonoBehaviour {
         AudioSource AudioSc = gameObject.AddComponent<AudioSource>();
         AudioSc.clip = Resources.Load("asobreBotonxxx") as AudioClip;
         AudioSc.volume = 0.02f;
-        AudioSource.PlayClipAtPoint(AudioSc.clip, new Vector3(1, 1, 1));
+        AudioSource.PlayClipAtPoint(AudioSc.clip, new Vector3(1, 1, 1), AudioSc.volume);
         Destroy(AudioSc);
     }
 

@@ -21,6 +21,7 @@ public class FlechaRespondeSonidoTodasFlechasChirrido : MonoBehaviour {
         AudioSc.clip = Resources.Load("asobreBotonxxx") as AudioClip;
         AudioSc.volume = 0.01f;
         AudioSc.Play();
+        Destroy(AudioSc, 0.5f);
     }
 
 

@@ -10,7 +10,7 @@ public class FlechaRespondeSonidoTodasFlechasVuelveCreditos : MonoBehaviour {
         AudioSource AudioSc = gameObject.AddComponent<AudioSource>();
         AudioSc.clip = Resources.Load("botonPulsado") as AudioClip;
         AudioSc.volume = 0.1f; AudioSc.Play();
-        AudioSource.PlayClipAtPoint(AudioSc.clip, new Vector3(8, 8, 8));
+        AudioSource.PlayClipAtPoint(AudioSc.clip, new Vector3(8, 8, 8), AudioSc.volume);
         Destroy(AudioSc);
     }
 
@@ -20,7 +20,7 @@ public class FlechaRespondeSonidoTodasFlechasVuelveCreditos : MonoBehaviour {
         AudioSource AudioSc = gameObject.AddComponent<AudioSource>();
         AudioSc.clip = Resources.Load("asobreBotonxxx") as AudioClip;
         AudioSc.volume = 0.01f; AudioSc.Play();
-        AudioSource.PlayClipAtPoint(AudioSc.clip, new Vector3(8, 8, 8));
+        AudioSource.PlayClipAtPoint(AudioSc.clip, new Vector3(8, 8, 8), AudioSc.volume);
         Destroy(AudioSc);
     }
 
