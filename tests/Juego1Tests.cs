@@ -74,9 +74,7 @@ public class Juego1Tests : IDisposable
         Assert.Equal(P2, Leer());
         // an edited saved question that can't be saved keeps the editor open and the game as it was
         Escribir("respuestaErronea5GO", "");
-        Clic("Menu/Preguntas/GuardarTodo");
-        Assert.Equal("Rellena todos los campos", Texto("Menu/PopUp/Texto"));
-        Assert.True(O("Menu/Preguntas").activeSelf);
+        GuardarTodoRechazado("Rellena todos los campos");
         Assert.Equal(P1.Concat(P2), File.ReadAllLines(Juego("Capitales")));
         Escribir("respuestaErronea5GO", P2[6]);
         Clic("Menu/Preguntas/GuardarTodo");
@@ -209,9 +207,7 @@ public class Juego1Tests : IDisposable
         Clic("Menu/Preguntas/botonIza_GO");
         Assert.Equal(P2, Leer());
         Escribir("respuestaCorrectaGO", "");
-        Clic("Menu/Preguntas/GuardarTodo");
-        Assert.Equal("Rellena todos los campos", Texto("Menu/PopUp/Texto"));
-        Assert.True(O("Menu/Preguntas").activeSelf);
+        GuardarTodoRechazado("Rellena todos los campos");
         Assert.False(File.Exists(Juego("Capitales")));
         Escribir("respuestaCorrectaGO", "Tokyo");
         Clic("Menu/Preguntas/GuardarTodo");
@@ -230,9 +226,7 @@ public class Juego1Tests : IDisposable
         Rellenar(francia);
         Clic("Menu/Preguntas/GuardarPregunta");
         Rellenar(japon);
-        Clic("Menu/Preguntas/GuardarTodo");
-        Assert.Equal("No existe Japón.png en la carpeta:\nBanderas", Texto("Menu/PopUp/Texto"));
-        Assert.True(O("Menu/Preguntas").activeSelf);
+        GuardarTodoRechazado("No existe Japón.png en la carpeta:\nBanderas");
         Assert.False(File.Exists(Juego("Banderas")));
         Escribir("preguntaGO", "");
         Clic("Menu/Preguntas/GuardarTodo");
@@ -243,9 +237,7 @@ public class Juego1Tests : IDisposable
         Clic("Menu/Modificar/TitYExplic/Guardar");
         Clic("Menu/Preguntas/botonDch_GO");
         Rellenar(japon);
-        Clic("Menu/Preguntas/GuardarTodo");
-        Assert.Equal("No existe Japón.png en la carpeta:\nBanderas", Texto("Menu/PopUp/Texto"));
-        Assert.True(O("Menu/Preguntas").activeSelf);
+        GuardarTodoRechazado("No existe Japón.png en la carpeta:\nBanderas");
         Assert.Equal(francia, File.ReadAllLines(Juego("Banderas")));
     }
 
@@ -469,6 +461,13 @@ public class Juego1Tests : IDisposable
     static (float, float) Medida(string ruta) { var s = ((RectTransform)O(ruta).transform).sizeDelta; return (s.x, s.y); }
     static void Escribir(string campo, string texto) { O("Menu/Preguntas/" + campo).GetComponent<InputField>().text = texto; }
     static void Rellenar(string[] pregunta) { for (int i = 0; i < 7; i++) Escribir(Campos[i], pregunta[i]); }
+    /// <summary>Save All refused: the pop-up says why and the editor stays open.</summary>
+    static void GuardarTodoRechazado(string aviso)
+    {
+        Clic("Menu/Preguntas/GuardarTodo");
+        Assert.Equal(aviso, Texto("Menu/PopUp/Texto"));
+        Assert.True(O("Menu/Preguntas").activeSelf);
+    }
     static string[] Leer() { return Campos.Select(c => O("Menu/Preguntas/" + c).GetComponent<InputField>().text).ToArray(); }
 
     static void Crear(string titulo, bool texto)
