@@ -40,7 +40,7 @@ public class AlPulsarElCubo : MonoBehaviour {
 		float Lateral = Random.Range (-20f, 20f);
 		float Profundidad = Random.Range (-2, 32f);
 		float Anguloy = Random.Range (-25, 25);
-		NuevoDragon = Instantiate (ObjetoACopiar, new Vector3 (Lateral, 0f, Profundidad), Quaternion.Euler (0, Anguloy + 180f, 0)) as GameObject;
+		NuevoDragon = Instantiate (ObjetoACopiar, new Vector3 (Lateral, 0f, Profundidad), Quaternion.Euler (0, Anguloy + 180f, 0));
 		NuevoDragon.transform.localScale = new Vector3 (12f,12f,12f);
 		NuevoDragon.transform.name = "Mendelito"+VariablesEstaticas.ContadorHijos;
 		NuevoDragon.SetActive(true);
