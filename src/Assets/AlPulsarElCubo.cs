@@ -29,8 +29,7 @@ public class AlPulsarElCubo : MonoBehaviour {
 
 		VariablesEstaticas.ContadorHijos = 0;
 		for (int i = 0; i < NumeroHijos; i++) {
-			GameObject mendelitoTorpe = GameObject.Find ("Mendelito" + i);
-			Destroy (mendelitoTorpe);
+			Destroy (GameObject.Find ("Mendelito" + i));
 		}
 		InvokeRepeating ("CreaHijo", Retardo, 0.02f);
 	}

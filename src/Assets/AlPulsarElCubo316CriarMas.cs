@@ -17,8 +17,7 @@ public class AlPulsarElCubo316CriarMas : MonoBehaviour {
 		
 		VariablesEstaticas.ContadorHijos = 0;
 		for (int i = 0; i < NumeroHijos; i++) {
-			GameObject mendelitoTorpe = GameObject.Find ("Mendelito" + i);
-			Destroy (mendelitoTorpe);
+			Destroy (GameObject.Find ("Mendelito" + i));
 		}
 		//Cruce F1 x F1 de cada tema (mismo orden que PanelPadresGO en ScriptRecordarPadres316)
 		string[] temas = {"Herencia del Sexo", "Sex Determination", "Herencia Intermedia", "Incomplete dominance", "Herencia Ligada al Sexo", "Sex Linked Inheritance", "Multialelismo", "Multiple Alleles", "Genes Letales", "Lethal Genes", "Genes Ligados", "Linked Genes", "Ligamiento y Recombinación", "Linkage and Recombination", "Caracteres Cuantitativos", "Polygenic Traits", "Epistasia", "Epistasis"};
