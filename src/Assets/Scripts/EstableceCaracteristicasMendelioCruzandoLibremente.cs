@@ -152,7 +152,7 @@ public class EstableceCaracteristicasMendelioCruzandoLibremente : MonoBehaviour 
 
 
 
-        Renderer Textura_OjoGato = ObjetoTiger.GetComponent<Renderer>();			// renderer con la textura de la tigreza
+        Renderer Textura_Tiger = ObjetoTiger.GetComponent<Renderer>();			// renderer con la textura de la tigreza
         Renderer Textura_OjoDragon = ObjetoOjoDragon.GetComponent<Renderer>();		// renderer con la textura de los ojos del dragoncete
         
 
@@ -180,9 +180,9 @@ public class EstableceCaracteristicasMendelioCruzandoLibremente : MonoBehaviour 
                 elegidoEn9M = numMadre;
                 }
 
-            int randomize = Random.Range(0, 50);
+            int azarRecombinacion = Random.Range(0, 50);
 
-            if (i == 10 && randomize >= VariablesEstaticas.FrecuenciaDeRecombinacion) {
+            if (i == 10 && azarRecombinacion >= VariablesEstaticas.FrecuenciaDeRecombinacion) {
 
                 letraPadre = VariablesEstaticas.genotipoPadre.Substring(elegidoEn9P + 2, 1);
                 letraMadre = VariablesEstaticas.genotipoMadre.Substring(elegidoEn9M + 2, 1);
@@ -446,15 +446,15 @@ public class EstableceCaracteristicasMendelioCruzandoLibremente : MonoBehaviour 
         switch (miColorPecho)
         {
             case ColorPecho.Amarillo:
-                Textura_OjoGato.material.mainTexture = texturaAmarilla;
+                Textura_Tiger.material.mainTexture = texturaAmarilla;
                 break;
 
             case ColorPecho.Naranja:
-                Textura_OjoGato.material.mainTexture = texturaNaranja;
+                Textura_Tiger.material.mainTexture = texturaNaranja;
                 break;
 
             case ColorPecho.Rojo:
-                Textura_OjoGato.material.mainTexture = texturaRoja;
+                Textura_Tiger.material.mainTexture = texturaRoja;
                 break;
 
             default:
@@ -643,13 +643,13 @@ public class EstableceCaracteristicasMendelioCruzandoLibremente : MonoBehaviour 
 
 
                 // BUCLE QUE RECORRE CADA COLUMNA (SÓLO LA GRANDE, la pequeña es un número)
-                int koa = 0;
+                int fila = 0;
 
                 for (int j = 0; j < VariablesEstaticas.numeroDeElementosDeGTEnElCaracter[VariablesEstaticas.caracter1AMostrarEnElPanel]; j++) { 
                     for (int i = 0; i < VariablesEstaticas.numeroDeElementosDeGTEnElCaracter[VariablesEstaticas.caracter2AMostrarEnElPanel]; i++) { 
 
                         genotipo += VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter1AMostrarEnElPanel, j] + ". " + VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter2AMostrarEnElPanel, i] + "\n";
-                        int add = 0;
+                        int coincidencias = 0;
 
                         for (int k = 0; k < 10; k++) // Son 10 los mendelos, con todos juntos recorremos el número de genotipos diferentes para el caracter2
                             {
@@ -657,14 +657,14 @@ public class EstableceCaracteristicasMendelioCruzandoLibremente : MonoBehaviour 
 
                             if (VariablesEstaticas.Genot[k, VariablesEstaticas.caracter1AMostrarEnElPanel] == VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter1AMostrarEnElPanel, j] &&
                                     VariablesEstaticas.Genot[k, VariablesEstaticas.caracter2AMostrarEnElPanel] == VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter2AMostrarEnElPanel, i]) {
-                                add += 1;
+                                coincidencias += 1;
 
                                 }
 
                             }
-                        VariablesEstaticas.RecuentoGenotipoDeLaFila[koa] = VariablesEstaticas.RecuentoGenotipoDeLaFila[koa] + add;
-                        recuentoGT += VariablesEstaticas.RecuentoGenotipoDeLaFila[koa] + "\n";
-                        koa++;
+                        VariablesEstaticas.RecuentoGenotipoDeLaFila[fila] = VariablesEstaticas.RecuentoGenotipoDeLaFila[fila] + coincidencias;
+                        recuentoGT += VariablesEstaticas.RecuentoGenotipoDeLaFila[fila] + "\n";
+                        fila++;
                         }
                     }
                 miTextoParaTextoGenotipos.text = genotipo;
@@ -678,16 +678,16 @@ public class EstableceCaracteristicasMendelioCruzandoLibremente : MonoBehaviour 
                 for (int j = 0; j < VariablesEstaticas.numeroDeElementosDeFTEnElCaracter[VariablesEstaticas.caracter1AMostrarEnElPanel]; j++) {
                     for (int i = 0; i < VariablesEstaticas.numeroDeElementosDeFTEnElCaracter[VariablesEstaticas.caracter2AMostrarEnElPanel]; i++) {
                         fenotipo += VariablesEstaticas.listaFTOficiales[VariablesEstaticas.caracter1AMostrarEnElPanel, j] + ". " + VariablesEstaticas.listaFTOficiales[VariablesEstaticas.caracter2AMostrarEnElPanel, i] + "\n";
-                        int add = 0;
+                        int coincidencias = 0;
                         for (int k = 0; k < 10; k++) {
                             if (VariablesEstaticas.FTTotalHijoTexto[k, VariablesEstaticas.caracter1AMostrarEnElPanel] == VariablesEstaticas.listaFTOficiales[VariablesEstaticas.caracter1AMostrarEnElPanel, j] &&
                                 VariablesEstaticas.FTTotalHijoTexto[k, VariablesEstaticas.caracter2AMostrarEnElPanel] == VariablesEstaticas.listaFTOficiales[VariablesEstaticas.caracter2AMostrarEnElPanel, i]) {
-                                add += 1;
+                                coincidencias += 1;
 
                                 }
                             }
                         VariablesEstaticas.RecuentoFenotipoDeLaFila[(j * VariablesEstaticas.numeroDeElementosDeFTEnElCaracter[VariablesEstaticas.caracter2AMostrarEnElPanel]) + i] =
-                            VariablesEstaticas.RecuentoFenotipoDeLaFila[(j * VariablesEstaticas.numeroDeElementosDeFTEnElCaracter[VariablesEstaticas.caracter2AMostrarEnElPanel]) + i] + add;
+                            VariablesEstaticas.RecuentoFenotipoDeLaFila[(j * VariablesEstaticas.numeroDeElementosDeFTEnElCaracter[VariablesEstaticas.caracter2AMostrarEnElPanel]) + i] + coincidencias;
                         recuentoFT += VariablesEstaticas.RecuentoFenotipoDeLaFila[(j * VariablesEstaticas.numeroDeElementosDeFTEnElCaracter[VariablesEstaticas.caracter2AMostrarEnElPanel]) + i].ToString() + "\n";
                         }
 
@@ -697,29 +697,29 @@ public class EstableceCaracteristicasMendelioCruzandoLibremente : MonoBehaviour 
                 miTextoParaNumCadaFenotipo.text = recuentoFT;
 
                 // BUCLE QUE RECORRE EL OTRO ARRAY. AQUEL QUE EXPRESA LOS VALORES GENOTÍPICOS
-                int koa = 0;
+                int fila = 0;
 
                 for (int j = 0; j < VariablesEstaticas.numeroDeElementosDeGTEnElCaracter[VariablesEstaticas.caracter1AMostrarEnElPanel]; j++) {
                     for (int i = 0; i < VariablesEstaticas.numeroDeElementosDeGTEnElCaracter[VariablesEstaticas.caracter2AMostrarEnElPanel]; i++) {
-                        string d = VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter1AMostrarEnElPanel, j] + ". " + VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter2AMostrarEnElPanel, i];
-                        if (d != "XY. CC" && d != "XY. Cc" && d != "XY. cc" && d != "XX. C0" && d != "XX. c0") {        // ESTOS VALOR SE REPITEN PORQUE FORMAN PARTE DE VARIAS COMBINACIONES
-                            genotipo += d + "\n";
+                        string parejaGenotipos = VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter1AMostrarEnElPanel, j] + ". " + VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter2AMostrarEnElPanel, i];
+                        if (parejaGenotipos != "XY. CC" && parejaGenotipos != "XY. Cc" && parejaGenotipos != "XY. cc" && parejaGenotipos != "XX. C0" && parejaGenotipos != "XX. c0") {        // ESTOS VALOR SE REPITEN PORQUE FORMAN PARTE DE VARIAS COMBINACIONES
+                            genotipo += parejaGenotipos + "\n";
                             }
 
-                        int add = 0;
+                        int coincidencias = 0;
                         for (int k = 0; k < 10; k++) // son 10 los mendelos, recorremos  el nº de fenotipos diferentes para el caracter de la columna 2
                             {
                             if (VariablesEstaticas.Genot[k, VariablesEstaticas.caracter1AMostrarEnElPanel] == VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter1AMostrarEnElPanel, j] &&
                                     VariablesEstaticas.Genot[k, VariablesEstaticas.caracter2AMostrarEnElPanel] == VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter2AMostrarEnElPanel, i]) {
-                                add += 1;
+                                coincidencias += 1;
                                 }
                             }
-                        VariablesEstaticas.RecuentoGenotipoDeLaFila[koa] = VariablesEstaticas.RecuentoGenotipoDeLaFila[koa] + add;
+                        VariablesEstaticas.RecuentoGenotipoDeLaFila[fila] = VariablesEstaticas.RecuentoGenotipoDeLaFila[fila] + coincidencias;
 
-                        if (d != "XY. CC" && d != "XY. Cc" && d != "XY. cc" && d != "XX. C0" && d != "XX. c0") {        // ESTOS VALOR SE REPITEN PORQUE FORMAN PARTE DE VARIAS COMBINACIONES
-                            recuentoGT += VariablesEstaticas.RecuentoGenotipoDeLaFila[koa].ToString() + "\n";
+                        if (parejaGenotipos != "XY. CC" && parejaGenotipos != "XY. Cc" && parejaGenotipos != "XY. cc" && parejaGenotipos != "XX. C0" && parejaGenotipos != "XX. c0") {        // ESTOS VALOR SE REPITEN PORQUE FORMAN PARTE DE VARIAS COMBINACIONES
+                            recuentoGT += VariablesEstaticas.RecuentoGenotipoDeLaFila[fila].ToString() + "\n";
                             }
-                        koa++;
+                        fila++;
                         }
                     }
                 miTextoParaTextoGenotipos.text = genotipo;
