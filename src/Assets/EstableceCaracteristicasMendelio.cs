@@ -460,16 +460,16 @@ public class EstableceCaracteristicasMendelio : MonoBehaviour {
                         {
 
                             textToSendGenotipoOficial = textToSendGenotipoOficial + VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter1AMostrarEnElPanel, i] + ". " + VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter2AMostrarEnElPanel, r] + "\n";
-                            int ctrl = 0;
+                            int coincidencias = 0;
                             for (int x = 0; x < 10; x++)
                             {
                                 if (VariablesEstaticas.Genot[x, VariablesEstaticas.caracter1AMostrarEnElPanel] == VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter1AMostrarEnElPanel, i]
                                     && VariablesEstaticas.Genot[x, VariablesEstaticas.caracter2AMostrarEnElPanel] == VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter2AMostrarEnElPanel, r])
                                 {
-                                    ctrl = ctrl + 1;
+                                    coincidencias = coincidencias + 1;
                                 }
                             }
-                            VariablesEstaticas.RecuentoGenotipoDeLaFila[contador] = VariablesEstaticas.RecuentoGenotipoDeLaFila[contador] + ctrl;
+                            VariablesEstaticas.RecuentoGenotipoDeLaFila[contador] = VariablesEstaticas.RecuentoGenotipoDeLaFila[contador] + coincidencias;
                             numerosDeGenotipos = numerosDeGenotipos + VariablesEstaticas.RecuentoGenotipoDeLaFila[contador].ToString() + "\n";
                             contador = contador + 1;
                         }
@@ -490,16 +490,16 @@ public class EstableceCaracteristicasMendelio : MonoBehaviour {
                         {
 
                             textToSendFenotipoOficial = textToSendFenotipoOficial + VariablesEstaticas.listaFTOficiales[VariablesEstaticas.caracter1AMostrarEnElPanel, i] + ". " + VariablesEstaticas.listaFTOficiales[VariablesEstaticas.caracter2AMostrarEnElPanel, r] + "\n";
-                            int ctrl = 0;
+                            int coincidencias = 0;
                             for (int x = 0; x < 10; x++)
                             {
                                 if (VariablesEstaticas.FTTotalHijoTexto[x, VariablesEstaticas.caracter1AMostrarEnElPanel] == VariablesEstaticas.listaFTOficiales[VariablesEstaticas.caracter1AMostrarEnElPanel, i]
                                     && VariablesEstaticas.FTTotalHijoTexto[x, VariablesEstaticas.caracter2AMostrarEnElPanel] == VariablesEstaticas.listaFTOficiales[VariablesEstaticas.caracter2AMostrarEnElPanel, r])
                                 {
-                                    ctrl = ctrl + 1;
+                                    coincidencias = coincidencias + 1;
                                 }
                             }
-                            VariablesEstaticas.RecuentoFenotipoDeLaFila[contador] = VariablesEstaticas.RecuentoFenotipoDeLaFila[contador] + ctrl;
+                            VariablesEstaticas.RecuentoFenotipoDeLaFila[contador] = VariablesEstaticas.RecuentoFenotipoDeLaFila[contador] + coincidencias;
                             numeroDeFenotipos = numeroDeFenotipos + VariablesEstaticas.RecuentoFenotipoDeLaFila[contador].ToString() + "\n";
                             contador = contador + 1;
                         }
@@ -521,17 +521,17 @@ public class EstableceCaracteristicasMendelio : MonoBehaviour {
                             {
                                 textToSendGenotipoOficial = textToSendGenotipoOficial + VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter1AMostrarEnElPanel, i] + ". " + VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter2AMostrarEnElPanel, r] + "\n";
                             }
-                            int ctrl = 0;
+                            int coincidencias = 0;
                             for (int x = 0; x < 10; x++)
                             {
                                 if (VariablesEstaticas.Genot[x, VariablesEstaticas.caracter1AMostrarEnElPanel] == VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter1AMostrarEnElPanel, i]
                                     && VariablesEstaticas.Genot[x, VariablesEstaticas.caracter2AMostrarEnElPanel] == VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter2AMostrarEnElPanel, r])
                                 {
-                                    ctrl = ctrl + 1;
+                                    coincidencias = coincidencias + 1;
 
                                 }
                             }
-                            VariablesEstaticas.RecuentoGenotipoDeLaFila[contador2] = VariablesEstaticas.RecuentoGenotipoDeLaFila[contador2] + ctrl;
+                            VariablesEstaticas.RecuentoGenotipoDeLaFila[contador2] = VariablesEstaticas.RecuentoGenotipoDeLaFila[contador2] + coincidencias;
                             if (textoComprobacion != "XY. CC" && textoComprobacion != "XY. Cc" && textoComprobacion != "XY. cc" && textoComprobacion != "XX. C0" && textoComprobacion != "XX. c0")
                             {
                                 numerosDeGenotipos = numerosDeGenotipos + VariablesEstaticas.RecuentoGenotipoDeLaFila[contador2].ToString() + "\n";
