@@ -506,7 +506,7 @@ public class EstableceCaracteristicasMendelioExperMadreCruzLibre : MonoBehaviour
         else
         {
             LeanTween.cancel(ObjetoGlobal);
-            LeanTween.rotateAround(ObjetoGlobal, Vector3.up * 1, 360f, 11f - (miSlider.value/10)).setLoopClamp();
+            LeanTween.rotateAround(ObjetoGlobal, Vector3.up, 360f, 11f - (miSlider.value/10)).setLoopClamp();
         }
         
 
