@@ -35,20 +35,20 @@ public class FlechaRespondeCorazon : MonoBehaviour {
         rend.material.color = Color.red;
 
         //nos recordamos del mendelio que es
-        int a;
-        int.TryParse( transform.parent.gameObject.name.Substring(9, 1),out a);
+        int numMendelio;
+        int.TryParse( transform.parent.gameObject.name.Substring(9, 1),out numMendelio);
        
 
 
         //Cambiamos el color de todos los mendelios con el mismo genotipo
-        for (int b = 0; b < 10; b++) {
+        for (int i = 0; i < 10; i++) {
 
-            if (VariablesEstaticas.Genot[a,0] == VariablesEstaticas.Genot[b,0] && VariablesEstaticas.Genot[b,5] != "WW")
+            if (VariablesEstaticas.Genot[numMendelio,0] == VariablesEstaticas.Genot[i,0] && VariablesEstaticas.Genot[i,5] != "WW")
             {
-                miObjeto = GameObject.Find("Mendelito" + b + "/Mendelio/CG/Pelvis/Spine/Spine1/Neck/Neck1/Neck2/Head/PanelitoGenotipo/Sphere");
-                Renderer rendxxx = miObjeto.GetComponent<Renderer>();
+                miObjeto = GameObject.Find("Mendelito" + i + "/Mendelio/CG/Pelvis/Spine/Spine1/Neck/Neck1/Neck2/Head/PanelitoGenotipo/Sphere");
+                Renderer rendEsfera = miObjeto.GetComponent<Renderer>();
 
-                rendxxx.material.color = Color.white;
+                rendEsfera.material.color = Color.white;
 
             }
 
@@ -70,9 +70,9 @@ public class FlechaRespondeCorazon : MonoBehaviour {
 
 
 
-        if (VariablesEstaticas.Genot[a, 0] == "XX")
+        if (VariablesEstaticas.Genot[numMendelio, 0] == "XX")
         {
-            TextoGenotipoHijoAMadreGO.text = VariablesEstaticas.genotipoTotalHijo[a];
+            TextoGenotipoHijoAMadreGO.text = VariablesEstaticas.genotipoTotalHijo[numMendelio];
 
             if (!IdioEst.idiomaEsp)
             {
@@ -84,7 +84,7 @@ public class FlechaRespondeCorazon : MonoBehaviour {
             }
 
             //Poniendo de genotipo de layor el que tenemos en el robot
-            genotipoSobreCabezaGO = GameObject.Find("Mendelito"+a+"/Mendelio/CG/Pelvis/Spine/Spine1/Neck/Neck1/Neck2/Head/PanelitoGenotipo/TextoGenotipo").GetComponent<TextMesh>();
+            genotipoSobreCabezaGO = GameObject.Find("Mendelito"+numMendelio+"/Mendelio/CG/Pelvis/Spine/Spine1/Neck/Neck1/Neck2/Head/PanelitoGenotipo/TextoGenotipo").GetComponent<TextMesh>();
 
             GenotipoMostradoHijoAMadrePanelGO.text = genotipoSobreCabezaGO.text;
 
@@ -101,7 +101,7 @@ public class FlechaRespondeCorazon : MonoBehaviour {
         }
         else
         {
-            TextoGenotipoHijoAPadreGO.text = VariablesEstaticas.genotipoTotalHijo[a];
+            TextoGenotipoHijoAPadreGO.text = VariablesEstaticas.genotipoTotalHijo[numMendelio];
 
             if (!IdioEst.idiomaEsp)
             {
@@ -113,7 +113,7 @@ public class FlechaRespondeCorazon : MonoBehaviour {
             }
 
             //Poniendo de genotipo de layor el que tenemos en el robot
-            genotipoSobreCabezaGO = GameObject.Find("Mendelito" + a + "/Mendelio/CG/Pelvis/Spine/Spine1/Neck/Neck1/Neck2/Head/PanelitoGenotipo/TextoGenotipo").GetComponent<TextMesh>();
+            genotipoSobreCabezaGO = GameObject.Find("Mendelito" + numMendelio + "/Mendelio/CG/Pelvis/Spine/Spine1/Neck/Neck1/Neck2/Head/PanelitoGenotipo/TextoGenotipo").GetComponent<TextMesh>();
 
             GenotipoMostradoHijoAPadrePanelGO.text = genotipoSobreCabezaGO.text;
 
