@@ -40,7 +40,7 @@ public class FlechaResponde313NuevaGeneracion : MonoBehaviour {
 		}
 
 		nuevoObjeto = GameObject.Find("Hoja313");
-		creadoObjeto = (GameObject)Instantiate(nuevoObjeto, new Vector3(0f, 10, 0f), Quaternion.Euler(0, 180, 0));
+		creadoObjeto = Instantiate(nuevoObjeto, new Vector3(0f, 10, 0f), Quaternion.Euler(0, 180, 0));
 		
 		LeanTween.rotateAround(creadoObjeto, Vector3.down, 180f, 0.6f);
 		LeanTween.rotateY (miObjeto, 180f, 0.6f).setOnComplete(InstanciaDestruyeRota);

@@ -90,7 +90,7 @@ public class FlechaRespondeCorazon : MonoBehaviour {
 
 
             //Y provocamos la aparición de un óvulo en la card
-            GameObject ovuloBloque = (GameObject)capaPadre.transform.Find("BloqueOvulos").gameObject;
+            GameObject ovuloBloque = capaPadre.transform.Find("BloqueOvulos").gameObject;
             ovuloBloque.SetActive(true);
 
             //enviando a ese prefabricado un mensaje para que evalúe los gametos resultantes
@@ -118,7 +118,7 @@ public class FlechaRespondeCorazon : MonoBehaviour {
             GenotipoMostradoHijoAPadrePanelGO.text = genotipoSobreCabezaGO.text;
 
             //y provocamos apareciión de “le” espermatozoide en la card
-            GameObject espermBloque = (GameObject)capaPadre.transform.Find("BloqueEsper").gameObject;
+            GameObject espermBloque = capaPadre.transform.Find("BloqueEsper").gameObject;
             espermBloque.SetActive(true);
 
             //enviando a ese prefabricado un mensaje para que evalúe los gametos resultantes
@@ -128,7 +128,7 @@ public class FlechaRespondeCorazon : MonoBehaviour {
 
         if (TextoGenotipoHijoAPadreGO.text != string.Empty && TextoGenotipoHijoAMadreGO.text != string.Empty)
         {
-            GameObject botonResultado = (GameObject)capaPadre.transform.Find("BotonProducirNuevaGeneracion").gameObject;
+            GameObject botonResultado = capaPadre.transform.Find("BotonProducirNuevaGeneracion").gameObject;
             botonResultado.SetActive(true);
         }
 

@@ -139,7 +139,7 @@ public class FlechaRespondeModulo : MonoBehaviour {
 
 		}
 
-		creadoObjeto = (GameObject)Instantiate(nuevoObjeto, new Vector3(0f, 10, 0f), Quaternion.Euler(0, 180, 0));
+		creadoObjeto = Instantiate(nuevoObjeto, new Vector3(0f, 10, 0f), Quaternion.Euler(0, 180, 0));
 
         
         LeanTween.rotateAround(creadoObjeto, Vector3.down, 180f, 0.6f);
