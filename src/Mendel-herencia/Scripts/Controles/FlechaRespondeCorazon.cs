@@ -35,20 +35,20 @@ public class FlechaRespondeCorazon : MonoBehaviour {
         rend.material.color = Color.red;
 
         //nos recordamos del mendelio que es
-        int a;
-        int.TryParse( transform.parent.gameObject.name.Substring(9, 1),out a);
+        int numMendelio;
+        int.TryParse( transform.parent.gameObject.name.Substring(9, 1),out numMendelio);
        
 
 
         //Cambiamos el color de todos los mendelios con el mismo genotipo
-        for (int b = 0; b < 10; b++) {
+        for (int i = 0; i < 10; i++) {
 
-            if (VariablesEstaticas.Genot[a,0] == VariablesEstaticas.Genot[b,0] && VariablesEstaticas.Genot[b,5] != "WW")
+            if (VariablesEstaticas.Genot[numMendelio,0] == VariablesEstaticas.Genot[i,0] && VariablesEstaticas.Genot[i,5] != "WW")
             {
-                miObjeto = GameObject.Find("Mendelito" + b + "/Mendelio/CG/Pelvis/Spine/Spine1/Neck/Neck1/Neck2/Head/PanelitoGenotipo/Sphere");
-                Renderer rendxxx = miObjeto.GetComponent<Renderer>();
+                miObjeto = GameObject.Find("Mendelito" + i + "/Mendelio/CG/Pelvis/Spine/Spine1/Neck/Neck1/Neck2/Head/PanelitoGenotipo/Sphere");
+                Renderer rendEsfera = miObjeto.GetComponent<Renderer>();
 
-                rendxxx.material.color = Color.white;
+                rendEsfera.material.color = Color.white;
 
             }
 
@@ -70,9 +70,9 @@ public class FlechaRespondeCorazon : MonoBehaviour {
 
 
 
-        if (VariablesEstaticas.Genot[a, 0] == "XX")
+        if (VariablesEstaticas.Genot[numMendelio, 0] == "XX")
         {
-            TextoGenotipoHijoAMadreGO.text = VariablesEstaticas.genotipoTotalHijo[a];
+            TextoGenotipoHijoAMadreGO.text = VariablesEstaticas.genotipoTotalHijo[numMendelio];
 
             if (!IdioEst.idiomaEsp)
             {
@@ -84,13 +84,13 @@ public class FlechaRespondeCorazon : MonoBehaviour {
             }
 
             //Poniendo de genotipo de layor el que tenemos en el robot
-            genotipoSobreCabezaGO = GameObject.Find("Mendelito"+a+"/Mendelio/CG/Pelvis/Spine/Spine1/Neck/Neck1/Neck2/Head/PanelitoGenotipo/TextoGenotipo").GetComponent<TextMesh>();
+            genotipoSobreCabezaGO = GameObject.Find("Mendelito"+numMendelio+"/Mendelio/CG/Pelvis/Spine/Spine1/Neck/Neck1/Neck2/Head/PanelitoGenotipo/TextoGenotipo").GetComponent<TextMesh>();
 
             GenotipoMostradoHijoAMadrePanelGO.text = genotipoSobreCabezaGO.text;
 
 
             //Y provocamos la aparición de un óvulo en la card
-            GameObject ovuloBloque = (GameObject)capaPadre.transform.Find("BloqueOvulos").gameObject;
+            GameObject ovuloBloque = capaPadre.transform.Find("BloqueOvulos").gameObject;
             ovuloBloque.SetActive(true);
 
             //enviando a ese prefabricado un mensaje para que evalúe los gametos resultantes
@@ -101,7 +101,7 @@ public class FlechaRespondeCorazon : MonoBehaviour {
         }
         else
         {
-            TextoGenotipoHijoAPadreGO.text = VariablesEstaticas.genotipoTotalHijo[a];
+            TextoGenotipoHijoAPadreGO.text = VariablesEstaticas.genotipoTotalHijo[numMendelio];
 
             if (!IdioEst.idiomaEsp)
             {
@@ -113,12 +113,12 @@ public class FlechaRespondeCorazon : MonoBehaviour {
             }
 
             //Poniendo de genotipo de layor el que tenemos en el robot
-            genotipoSobreCabezaGO = GameObject.Find("Mendelito" + a + "/Mendelio/CG/Pelvis/Spine/Spine1/Neck/Neck1/Neck2/Head/PanelitoGenotipo/TextoGenotipo").GetComponent<TextMesh>();
+            genotipoSobreCabezaGO = GameObject.Find("Mendelito" + numMendelio + "/Mendelio/CG/Pelvis/Spine/Spine1/Neck/Neck1/Neck2/Head/PanelitoGenotipo/TextoGenotipo").GetComponent<TextMesh>();
 
             GenotipoMostradoHijoAPadrePanelGO.text = genotipoSobreCabezaGO.text;
 
             //y provocamos apareciión de “le” espermatozoide en la card
-            GameObject espermBloque = (GameObject)capaPadre.transform.Find("BloqueEsper").gameObject;
+            GameObject espermBloque = capaPadre.transform.Find("BloqueEsper").gameObject;
             espermBloque.SetActive(true);
 
             //enviando a ese prefabricado un mensaje para que evalúe los gametos resultantes
@@ -128,7 +128,7 @@ public class FlechaRespondeCorazon : MonoBehaviour {
 
         if (TextoGenotipoHijoAPadreGO.text != string.Empty && TextoGenotipoHijoAMadreGO.text != string.Empty)
         {
-            GameObject botonResultado = (GameObject)capaPadre.transform.Find("BotonProducirNuevaGeneracion").gameObject;
+            GameObject botonResultado = capaPadre.transform.Find("BotonProducirNuevaGeneracion").gameObject;
             botonResultado.SetActive(true);
         }
 
