@@ -69,19 +69,19 @@ public class scriptDelControladorDelJuego2 : MonoBehaviour {
 		VariablesEstaticas.escenaActual = "Juego2";
 		score = 0;
 		//para saber en que nivel voy
-		int methylatedLogic = VariablesEstaticas.nivelJuego2; 
+		int nivelActual = VariablesEstaticas.nivelJuego2; 
 		if(irDirectamenteANivel != 0 ){
-			methylatedLogic = irDirectamenteANivel;
+			nivelActual = irDirectamenteANivel;
 		}
 
 
 		//frases flotantes
-		nivelGO.text = "" + methylatedLogic;
-		PadreGO[methylatedLogic-1].SetActive(true);
-		MadreGO[methylatedLogic-1].SetActive(true);
-		textoPadreGO.text = "" + GetComponent<DatosJuego2>().datosNivel[methylatedLogic-1,0];
-		textoMadreGO.text = "" + GetComponent<DatosJuego2>().datosNivel[methylatedLogic-1,1];
-		textoCaracteristicasGO.text = GetComponent<DatosJuego2>().datosNivel[methylatedLogic-1,2];
+		nivelGO.text = "" + nivelActual;
+		PadreGO[nivelActual-1].SetActive(true);
+		MadreGO[nivelActual-1].SetActive(true);
+		textoPadreGO.text = "" + GetComponent<DatosJuego2>().datosNivel[nivelActual-1,0];
+		textoMadreGO.text = "" + GetComponent<DatosJuego2>().datosNivel[nivelActual-1,1];
+		textoCaracteristicasGO.text = GetComponent<DatosJuego2>().datosNivel[nivelActual-1,2];
 
 
 	}
