@@ -235,21 +235,21 @@ public class EstableceCaracteristicasMendelitoJuego2 : MonoBehaviour {
 			miPresenciaGarras=PresenciaGarras.ConGarras;
 		}
 
-		int numerando = 0;
+		int numeroAdicionalDeCuernos = 0;
 		if(VariablesEstaticas.Genot[soyElNumero,11]== "MM"){
-			numerando++;
-			numerando++;
+			numeroAdicionalDeCuernos++;
+			numeroAdicionalDeCuernos++;
 		}else if((VariablesEstaticas.Genot[soyElNumero,11]== "Mm")||(VariablesEstaticas.Genot[soyElNumero,11]== "mM")){
-			numerando++;
+			numeroAdicionalDeCuernos++;
 		}
 
 		if(VariablesEstaticas.Genot[soyElNumero,12]== "NN"){
-			numerando++;
-			numerando++;
+			numeroAdicionalDeCuernos++;
+			numeroAdicionalDeCuernos++;
 		}else if((VariablesEstaticas.Genot[soyElNumero,12]== "Nn")||(VariablesEstaticas.Genot[soyElNumero,12]== "nN")){
-			numerando++;
+			numeroAdicionalDeCuernos++;
 		}
-		switch (numerando){
+		switch (numeroAdicionalDeCuernos){
 			case 0: 
 				miLongitudCuernos= LongitudCuernos.Cuerno0;
 				break;
