@@ -494,15 +494,15 @@ public class EstableceCaracteristicasMendelitoJuego2back : MonoBehaviour
         //// Cuernos laterales
         if (miCuernosLaterales == CuernosLaterales.Con3CuernosLaterales)
         {
-            BlendShapes.SetBlendShapeWeight(7, (float)0);
-            BlendShapes.SetBlendShapeWeight(8, (float)0);
-            BlendShapes.SetBlendShapeWeight(9, (float)0);
+            BlendShapes.SetBlendShapeWeight(7, 0);
+            BlendShapes.SetBlendShapeWeight(8, 0);
+            BlendShapes.SetBlendShapeWeight(9, 0);
         }
         else
         {
-            BlendShapes.SetBlendShapeWeight(7, (float)100);
-            BlendShapes.SetBlendShapeWeight(8, (float)100);
-            BlendShapes.SetBlendShapeWeight(9, (float)100);
+            BlendShapes.SetBlendShapeWeight(7, 100);
+            BlendShapes.SetBlendShapeWeight(8, 100);
+            BlendShapes.SetBlendShapeWeight(9, 100);
         }
 
         //// Alas
@@ -592,19 +592,19 @@ public class EstableceCaracteristicasMendelitoJuego2back : MonoBehaviour
         switch (miLongitudCuernos)
         {
             case LongitudCuernos.Cuerno0:
-            BlendShapes.SetBlendShapeWeight(6, (float)100);
+            BlendShapes.SetBlendShapeWeight(6, 100);
             break;
             case LongitudCuernos.Cuerno1:
-            BlendShapes.SetBlendShapeWeight(6, (float)75);
+            BlendShapes.SetBlendShapeWeight(6, 75);
             break;
             case LongitudCuernos.Cuerno2:
-            BlendShapes.SetBlendShapeWeight(6, (float)50);
+            BlendShapes.SetBlendShapeWeight(6, 50);
             break;
             case LongitudCuernos.Cuerno3:
-            BlendShapes.SetBlendShapeWeight(6, (float)25);
+            BlendShapes.SetBlendShapeWeight(6, 25);
             break;
             case LongitudCuernos.Cuerno4:
-            BlendShapes.SetBlendShapeWeight(6, (float)0);
+            BlendShapes.SetBlendShapeWeight(6, 0);
             break;
             default:
             Debug.Log("No encuentro una longitud adecuada");
@@ -748,14 +748,14 @@ public class EstableceCaracteristicasMendelitoJuego2back : MonoBehaviour
 
                         //Aqui se pone un if.
                         //Aquí se añaden o no los elementos que no están en el tablero
-                        string sostG = VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter1AMostrarEnElPanel,y] + ". "
+                        string textoComprobacion = VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter1AMostrarEnElPanel,y] + ". "
                             + VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter2AMostrarEnElPanel,x];
 
-                        if(sostG != "XY. CC" & 
-                            sostG != "XY. Cc" &
-                            sostG != "XY. cc" &
-                            sostG != "XX. C0" &
-                            sostG != "XX. c0"
+                        if(textoComprobacion != "XY. CC" & 
+                            textoComprobacion != "XY. Cc" &
+                            textoComprobacion != "XY. cc" &
+                            textoComprobacion != "XX. C0" &
+                            textoComprobacion != "XX. c0"
                         )
                         {
                             saleTextoGenotipo = saleTextoGenotipo + VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter1AMostrarEnElPanel,y] + ". "
@@ -776,14 +776,14 @@ public class EstableceCaracteristicasMendelitoJuego2back : MonoBehaviour
                         VariablesEstaticas.RecuentoGenotipoDeLaFila[vueltaPorFilasGenotipo] = VariablesEstaticas.RecuentoGenotipoDeLaFila[vueltaPorFilasGenotipo] + contadorDelGenotipo;
 
 
-                        string sostG2 = VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter1AMostrarEnElPanel,y] + ". "
+                        string textoComprobacion2 = VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter1AMostrarEnElPanel,y] + ". "
                             + VariablesEstaticas.listaGTOficiales[VariablesEstaticas.caracter2AMostrarEnElPanel,x];
 
-                        if(sostG2 != "XY. CC" & 
-                            sostG2 != "XY. Cc" &
-                            sostG2 != "XY. cc" &
-                            sostG2 != "XX. C0" &
-                            sostG2 != "XX. c0"
+                        if(textoComprobacion2 != "XY. CC" & 
+                            textoComprobacion2 != "XY. Cc" &
+                            textoComprobacion2 != "XY. cc" &
+                            textoComprobacion2 != "XX. C0" &
+                            textoComprobacion2 != "XX. c0"
                         )
                         {
                             saleTextoRecuentoGenotiposconenter = saleTextoRecuentoGenotiposconenter + VariablesEstaticas.RecuentoGenotipoDeLaFila[vueltaPorFilasGenotipo].ToString() + "\n";
