@@ -96,8 +96,8 @@ public class scriptCrearModificarJuego : MonoBehaviour {
 				else MuestraPopUp("Muy corta la pregunta. Ademas: \nLa pregunta tiene que ser una\nimagen. Tiene que llevar: .png o .jpg");
 				return false;
 			}
-			string primeros4 =  preguntaGO.text.Substring(preguntaGO.text.Length-4, 4);
-			if (primeros4!=".png" && primeros4!=".jpg")
+			string ultimos4 =  preguntaGO.text.Substring(preguntaGO.text.Length-4, 4);
+			if (ultimos4!=".png" && ultimos4!=".jpg")
 			{
 				if (!IdioEst.idiomaEsp) MuestraPopUp("The question has to be a\n image. It has to carry: .png or .jpg");
 				else MuestraPopUp("La pregunta tiene que ser una\nimagen. Tiene que llevar: .png o .jpg");
@@ -661,10 +661,10 @@ public class scriptCrearModificarJuego : MonoBehaviour {
 			
 			tituloJuegoGOM.text = elegirFicheroParaModificar.archivoElegidoEnEscenaInicial;
 			
-			string primeros4 = string.Empty;
-			if (listaTrabajo[0].Length < 4) primeros4 = string.Empty;
-			else primeros4 =  listaTrabajo[0].Substring(listaTrabajo[0].Length-4, 4);
-			if (primeros4!=".png" && primeros4!=".jpg")
+			string ultimos4 = string.Empty;
+			if (listaTrabajo[0].Length < 4) ultimos4 = string.Empty;
+			else ultimos4 =  listaTrabajo[0].Substring(listaTrabajo[0].Length-4, 4);
+			if (ultimos4!=".png" && ultimos4!=".jpg")
 			{
 				DatosJuego1.staticCreandoJuegoTexto = true;
 				botonBuscaImagenGO.SetActive(false);
