@@ -223,10 +223,10 @@ public class scriptCrearModificarJuego : MonoBehaviour {
 		}
 		else if (!GuardarPregunta()) return; //la pregunta ya guardada que se ha vuelto a editar
 		
-		string pathlo0;
-		pathlo0 = Application.dataPath + "/Games/"+tituloJuegoGO.text+"/" + tituloDelJuegoDespuesGO.text + ".txt";
-		System.IO.File.Delete (pathlo0);
-		StreamWriter lineas = new StreamWriter(pathlo0, true, System.Text.Encoding.UTF8);	
+		string path;
+		path = Application.dataPath + "/Games/"+tituloJuegoGO.text+"/" + tituloDelJuegoDespuesGO.text + ".txt";
+		System.IO.File.Delete (path);
+		StreamWriter lineas = new StreamWriter(path, true, System.Text.Encoding.UTF8);	
 		foreach (string linea in listaTrabajo)
 		{
 			lineas.WriteLine(linea);
@@ -262,10 +262,10 @@ public class scriptCrearModificarJuego : MonoBehaviour {
 			return;
 		}
 		//Ahora guardo
-		string pathlo0;
-		pathlo0 = Application.dataPath + "/Games/"+tituloDelJuegoDespuesGOM.text+"/" + tituloDelJuegoDespuesGOM.text + ".txt";
-		System.IO.File.Delete (pathlo0);
-		StreamWriter lineas = new StreamWriter(pathlo0, true, System.Text.Encoding.UTF8);	
+		string path;
+		path = Application.dataPath + "/Games/"+tituloDelJuegoDespuesGOM.text+"/" + tituloDelJuegoDespuesGOM.text + ".txt";
+		System.IO.File.Delete (path);
+		StreamWriter lineas = new StreamWriter(path, true, System.Text.Encoding.UTF8);	
 		foreach (string linea in listaTrabajo)
 		{
 			lineas.WriteLine(linea);
@@ -642,9 +642,9 @@ public class scriptCrearModificarJuego : MonoBehaviour {
 		{
 			listaTrabajo.Clear();
 		
-			string path2;
-			path2 = elegirFicheroParaModificar.archivoElegidoEnEscenaInicial;
-			string path21 = Application.dataPath + "/Games/"+path2+"/" + path2 + ".txt";
+			string nombreJuego;
+			nombreJuego = elegirFicheroParaModificar.archivoElegidoEnEscenaInicial;
+			string path21 = Application.dataPath + "/Games/"+nombreJuego+"/" + nombreJuego + ".txt";
 			print("path2 "+path21);
 			
 			StreamReader theReader2 = new StreamReader(path21);
