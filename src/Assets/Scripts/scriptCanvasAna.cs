@@ -54,11 +54,11 @@ public class scriptCanvasAna : MonoBehaviour
 
 	IEnumerator ponerAnagrama() {
 		yield return new WaitForSeconds(0.0f);
-		using (WWW wwwzzz = new WWW (urlImagen))
+		using (WWW wwwServidor = new WWW (urlImagen))
 			{    
-			yield return wwwzzz;
-			if(!string.IsNullOrEmpty (wwwzzz.error))  {
-				Debug.Log(wwwzzz.error);
+			yield return wwwServidor;
+			if(!string.IsNullOrEmpty (wwwServidor.error))  {
+				Debug.Log(wwwServidor.error);
 				string pathAnag = string.Empty;
 				if (System.IO.File.Exists (Application.dataPath + "/Anagrama/anagrama.png")) {
 					pathAnag = "file:///" + Application.dataPath + "/Anagrama/anagrama.png";
