@@ -14,7 +14,7 @@ public class ScriptDestroyByBoundary : MonoBehaviour
 
                 GameObject ControladorJuego;
                 ControladorJuego = GameObject.Find("ControladorDelJuego");
-                scriptDelControladorDelJuego script1 = ControladorJuego.GetComponent<scriptDelControladorDelJuego>();
+                scriptDelControladorDelJuego scriptControlador = ControladorJuego.GetComponent<scriptDelControladorDelJuego>();
 
                 string BuenoMalo = other.GetComponent<AlCrearseSer>().BuenoMaloSerGO.text;
 
