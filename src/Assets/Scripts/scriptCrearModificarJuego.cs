@@ -96,8 +96,8 @@ public class scriptCrearModificarJuego : MonoBehaviour {
 				else MuestraPopUp("Muy corta la pregunta. Ademas: \nLa pregunta tiene que ser una\nimagen. Tiene que llevar: .png o .jpg");
 				return false;
 			}
-			string primeros4 =  preguntaGO.text.Substring(preguntaGO.text.Length-4, 4);
-			if (primeros4!=".png" && primeros4!=".jpg")
+			string ultimos4 =  preguntaGO.text.Substring(preguntaGO.text.Length-4, 4);
+			if (ultimos4!=".png" && ultimos4!=".jpg")
 			{
 				if (!IdioEst.idiomaEsp) MuestraPopUp("The question has to be a\n image. It has to carry: .png or .jpg");
 				else MuestraPopUp("La pregunta tiene que ser una\nimagen. Tiene que llevar: .png o .jpg");
@@ -223,10 +223,10 @@ public class scriptCrearModificarJuego : MonoBehaviour {
 		}
 		else if (!GuardarPregunta()) return; //la pregunta ya guardada que se ha vuelto a editar
 		
-		string pathlo0;
-		pathlo0 = Application.dataPath + "/Games/"+tituloJuegoGO.text+"/" + tituloDelJuegoDespuesGO.text + ".txt";
-		System.IO.File.Delete (pathlo0);
-		StreamWriter lineas = new StreamWriter(pathlo0, true, System.Text.Encoding.UTF8);	
+		string path;
+		path = Application.dataPath + "/Games/"+tituloJuegoGO.text+"/" + tituloDelJuegoDespuesGO.text + ".txt";
+		System.IO.File.Delete (path);
+		StreamWriter lineas = new StreamWriter(path, true, System.Text.Encoding.UTF8);	
 		foreach (string linea in listaTrabajo)
 		{
 			lineas.WriteLine(linea);
@@ -262,10 +262,10 @@ public class scriptCrearModificarJuego : MonoBehaviour {
 			return;
 		}
 		//Ahora guardo
-		string pathlo0;
-		pathlo0 = Application.dataPath + "/Games/"+tituloDelJuegoDespuesGOM.text+"/" + tituloDelJuegoDespuesGOM.text + ".txt";
-		System.IO.File.Delete (pathlo0);
-		StreamWriter lineas = new StreamWriter(pathlo0, true, System.Text.Encoding.UTF8);	
+		string path;
+		path = Application.dataPath + "/Games/"+tituloDelJuegoDespuesGOM.text+"/" + tituloDelJuegoDespuesGOM.text + ".txt";
+		System.IO.File.Delete (path);
+		StreamWriter lineas = new StreamWriter(path, true, System.Text.Encoding.UTF8);	
 		foreach (string linea in listaTrabajo)
 		{
 			lineas.WriteLine(linea);
@@ -642,9 +642,9 @@ public class scriptCrearModificarJuego : MonoBehaviour {
 		{
 			listaTrabajo.Clear();
 		
-			string path2;
-			path2 = elegirFicheroParaModificar.archivoElegidoEnEscenaInicial;
-			string path21 = Application.dataPath + "/Games/"+path2+"/" + path2 + ".txt";
+			string nombreJuego;
+			nombreJuego = elegirFicheroParaModificar.archivoElegidoEnEscenaInicial;
+			string path21 = Application.dataPath + "/Games/"+nombreJuego+"/" + nombreJuego + ".txt";
 			print("path2 "+path21);
 			
 			StreamReader theReader2 = new StreamReader(path21);
@@ -661,10 +661,10 @@ public class scriptCrearModificarJuego : MonoBehaviour {
 			
 			tituloJuegoGOM.text = elegirFicheroParaModificar.archivoElegidoEnEscenaInicial;
 			
-			string primeros4 = string.Empty;
-			if (listaTrabajo[0].Length < 4) primeros4 = string.Empty;
-			else primeros4 =  listaTrabajo[0].Substring(listaTrabajo[0].Length-4, 4);
-			if (primeros4!=".png" && primeros4!=".jpg")
+			string ultimos4 = string.Empty;
+			if (listaTrabajo[0].Length < 4) ultimos4 = string.Empty;
+			else ultimos4 =  listaTrabajo[0].Substring(listaTrabajo[0].Length-4, 4);
+			if (ultimos4!=".png" && ultimos4!=".jpg")
 			{
 				DatosJuego1.staticCreandoJuegoTexto = true;
 				botonBuscaImagenGO.SetActive(false);
