@@ -44,7 +44,7 @@ public class FlechaRespondeBloqueBajar : MonoBehaviour {
 		
 		GameObject PaginaASer = DondeBuscoPaginasGO.transform.FindChild("pagina1" + paginamostrarestenumero).gameObject;
 		ObjetoParentDeLaInstancia = GameObject.Find("TodoElCubo/Cara"+caramostrar+"/ContenidoVariableCara"+caramostrar);
-		GameObject PaginaInstanciada = Instantiate (PaginaASer, ObjetoParentDeLaInstancia.transform) as GameObject;
+		GameObject PaginaInstanciada = Instantiate (PaginaASer, ObjetoParentDeLaInstancia.transform);
 		
 		
 		float anguloXobjeto = -90f;

@@ -40,7 +40,7 @@ public AudioSource audiosc;
 				break;
 			}
 			LeanTween.rotateAround(objetoMenu,Vector3.left, 360,0.6f).setOnComplete(EnderezaCubo);
-			creadoObjeto=(GameObject)Instantiate(nuevoObjeto, new Vector3(0, 10f, 0f),Quaternion.Euler(0, 180, 0));
+			creadoObjeto=Instantiate(nuevoObjeto, new Vector3(0, 10f, 0f),Quaternion.Euler(0, 180, 0));
 			LeanTween.rotateAround(creadoObjeto,Vector3.down, 180,0.6f);
 			LeanTween.rotateY(miObjeto,180,0.6f).setOnComplete(AlAcabarRotacion);
 			ControlDeHojaActual.hojaActual=creadoObjeto.name;

@@ -186,7 +186,7 @@ public GameObject creadoObjeto;
 	
 	void AlAcabarAnimacion(){
 		
-		creadoObjeto=(GameObject)Instantiate(nuevoObjeto,new Vector3(0f, 10f, 0f),Quaternion.Euler(0, 180, 0));
+		creadoObjeto=Instantiate(nuevoObjeto,new Vector3(0f, 10f, 0f),Quaternion.Euler(0, 180, 0));
 		LeanTween.rotateAround(creadoObjeto,Vector3.down, 180,0.6f);
 		LeanTween.rotateY(miObjeto, 180,0.6f).setOnComplete(InstanciaDestruyeRota);
 		ControlDeHojaActual.hojaActual=creadoObjeto.name;
