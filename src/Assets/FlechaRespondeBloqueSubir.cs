@@ -61,7 +61,7 @@ public class FlechaRespondeBloqueSubir : MonoBehaviour {
 				FlechaSiguienteArribaGO.SetActive (true);
 			}
 			
-			if (paginamostrarestenumero != 6) {
+			if (paginamostrarestenumero != CantidadPaginasTema) {
 				
 				FlechaSiguienteAbajoGO.SetActive (true);
 				
