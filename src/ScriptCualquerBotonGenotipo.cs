@@ -367,6 +367,10 @@ public class ScriptCualquerBotonGenotipo : MonoBehaviour
             {
                 funcionALlamar = "RecibiendoIncisivosSiDelBoton";
             }
+            else
+            {
+                funcionALlamar = "RecibiendoIncisivosNoDelBoton";
+            }
         }
         //Fijo cualquier boton con II entre los incisivos
         if (miBoton.name == "ButtonII")

@@ -22,7 +22,8 @@ public class FreeCrossTests
     static readonly string[] Paneles = {
         "Panel/PanelBotones/XY XX", "PanelCuerno/PanelBotonesCuerno/AA Aa aa", "PanelMiope/PanelBotonesMiope/BB Bb bb",
         "PanelPecho/PanelBotonesPecho/KK KQ QQ", "PanelCuernosLaterales/PanelBotonesCuernosLaterales/CC Cc cc C_ c_",
-        "PanelAlas/PanelBotonesAlas/WW Ww ww", "PanelRabo/PanelBotonesRabo/RR Rr rr" };
+        "PanelAlas/PanelBotonesAlas/WW Ww ww", "PanelRabo/PanelBotonesRabo/RR Rr rr",
+        "PanelIncisivos/PanelBotonesIncisivos/II Ii ii" };
     static readonly Color Verde = new Color(0.5f, 1f, 0.5f, 1f);
 
     // ---------- scene building ----------
@@ -204,7 +205,11 @@ public class FreeCrossTests
         Assert.Equal(Verde, Go(controles + "/PanelPecho/PanelBotonesPecho/ButtonQQ").GetComponent<Button>().colors.normalColor);
         Assert.Equal(Color.white, Go(controles + "/PanelPecho/PanelBotonesPecho/ButtonKK").GetComponent<Button>().colors.normalColor);
         Host.Click(Go(controles + "/PanelRabo/PanelBotonesRabo/Buttonrr"));
-        Assert.True(Go(d + Cabeza + "/Dientes").activeSelf); // II shows its incisors once the tail is rr
+        var dientes = Go(d + Cabeza + "/Dientes");
+        Assert.True(dientes.activeSelf); // II shows its incisors once the tail is rr
+        Host.Click(Go(controles + "/PanelIncisivos/PanelBotonesIncisivos/Buttonii"));
+        Host.Click(Go(controles + "/PanelRabo/PanelBotonesRabo/Buttonrr"));
+        Assert.False(dientes.activeSelf); // rr pressed again keeps ii without incisors
         Girar(H1 + "/MendelioVariedades");
     }
 
@@ -235,7 +240,11 @@ public class FreeCrossTests
         foreach (var (canvas, modelo) in new[] { ("CanvasGenotipoP", "MendelioPadreCruzLibre"), ("CanvasGenotipoM", "MendelioMadreCruzLibre") })
         {
             Host.Click(Go(H2 + "/" + canvas + "/PanelControles/PanelRabo/PanelBotonesRabo/Buttonrr"));
-            Assert.True(Go(H2 + "/" + modelo + "/" + Cabeza + "/Dientes").activeSelf);
+            var dientes = Go(H2 + "/" + modelo + "/" + Cabeza + "/Dientes");
+            Assert.True(dientes.activeSelf);
+            Host.Click(Go(H2 + "/" + canvas + "/PanelControles/PanelIncisivos/PanelBotonesIncisivos/Buttonii"));
+            Host.Click(Go(H2 + "/" + canvas + "/PanelControles/PanelRabo/PanelBotonesRabo/Buttonrr"));
+            Assert.False(dientes.activeSelf);
         }
     }
 

@@ -298,6 +298,8 @@ public class ScriptCualquerBotonGenotipoPadre : MonoBehaviour {
 			destino.GetComponent<EstableceCaracteristicasMendelioExperPadreCruzLibre> ().SendMessage ("RecibiendoRaboFinoDelBoton");
 			if (VariablesEstaticas.genotipoPadreCruzLibre.Substring (14, 2).Contains ("I")) {
 				funcionALlamar = "RecibiendoIncisivosSiDelBoton";
+			} else {
+				funcionALlamar = "RecibiendoIncisivosNoDelBoton";
 			}
 
 		}

@@ -466,6 +466,10 @@ public class ScriptCualquerBotonGenotipoMadre : MonoBehaviour
             {
                 funcionALlamar = "RecibiendoIncisivosSiDelBoton";
             }
+            else
+            {
+                funcionALlamar = "RecibiendoIncisivosNoDelBoton";
+            }
 
         }
 
